@@ -88,9 +88,9 @@ namespace HornSwaggerRTS
             // toward black rather than becoming transparent.
             byte fade = TransitionAlpha;
 
-            // SpriteBlendMode.None writes the texture opaquely; any fade comes only from the
+            // BlendState.Opaque writes the texture opaquely; any fade comes only from the
             // colour tint.
-            spriteBatch.Begin(SpriteBlendMode.None);
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.Opaque);
 
             spriteBatch.Draw(backgroundTexture, fullscreen,
                              new Color(fade, fade, fade));

@@ -75,7 +75,7 @@ namespace HornSwaggerRTS
             if (isOnTopOfPauseScreen)
                 ScreenManager.FadeBackBufferToBlack((int)(TransitionAlpha * DashboardMenu.controlOverGameDarken));
             // background
-            spriteBatch.Begin(SpriteBlendMode.AlphaBlend);
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
             spriteBatch.Draw(controllerTexture, fullscreen, tintColor);            
             spriteBatch.End();
             base.Draw(gameTime);

@@ -90,7 +90,7 @@ namespace HornSwaggerRTS
             Color color = Color.White;
             color.A = fade;
 
-            spriteBatch.Begin(SpriteBlendMode.AlphaBlend);
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
             spriteBatch.Draw(creditsTexture, fullscreen, color);
             spriteBatch.End();
 

@@ -1349,7 +1349,7 @@ emitterTemplate_Nightmare = new RectEmitter()
     this.renderer = new PointSpriteRenderer()
     {
       GraphicsDeviceService = graphicsDeviceManager,
-      BlendMode = SpriteBlendMode.Additive,
+      BlendMode = BlendState.Additive,
     };
   }
 
@@ -1418,7 +1418,7 @@ emitterTemplate_Nightmare = new RectEmitter()
   /// because the pool never grows. For example, a twenty-fifth simultaneous bullet trail gets -1,
   /// since only 24 are pre-created.
   /// </summary>
-  public static int CreateEmitter(EmitterType emitterType, Vector2 origin, float? direction)
+  public static int CreateEmitter(EmitterType emitterType, Vector2 origin, float? direction = null)
   {
     if (emitterDebug)
     {

@@ -63,7 +63,6 @@ namespace HornSwaggerRTS
             graphics.PreferredBackBufferWidth = 1280;
             graphics.PreferredBackBufferHeight = 720;
 
-            graphics.MinimumPixelShaderProfile = ShaderProfile.PS_2_0;
             graphics.SynchronizeWithVerticalRetrace = true; //Vsync
 
             // Update runs at a fixed interval rather than once per variable-length frame.

@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Storage;
 using System;
 
 
@@ -178,7 +177,7 @@ namespace HornSwaggerRTS
             transitionPosition += transitionDelta * direction;
 
             // Did we reach the end of the transition?
-            if ((transitionPosition <= 0) || (transitionPosition >= 1))
+            if (((direction < 0) && (transitionPosition <= 0)) || ((direction > 0) && (transitionPosition >= 1)))
             {
                 // Clamping removes overshoot from the last step so the position stays within 0..1.
                 transitionPosition = MathHelper.Clamp(transitionPosition, 0, 1);

@@ -12,7 +12,7 @@ namespace HornSwaggerRTS
             TextureID = TextureID.skincard;
             childTextureID = ChildTextureID.glueball;
 
-            DrawColour = Microsoft.Xna.Framework.Graphics.Color.Green;
+            DrawColour = Microsoft.Xna.Framework.Color.Green;
            
             Initialise();
         }

@@ -253,7 +253,7 @@ namespace HornSwaggerRTS
         ///<Summary>
         /// Spawn Start and Spawn End should match the enum of the spawn points on the map
         ///</Summary>
-        public void AddWave(int waveNum, string waveName, SymbolID spawnStart, SymbolID spawnStart2, SymbolID spawnEnd, SymbolID spawnEnd2 ,int waveDuration, ActorTypeID enemyType, int waveNumberOfEnemies, int waveEnemySpeedFactor, int waveGroup, float waveSpawnPeriod, int waveEnemyStartHealth, int waveReward, bool WaveDropThrough)
+        public void AddWave(int waveNum, string waveName, SymbolID spawnStart, SymbolID spawnStart2, SymbolID spawnEnd, SymbolID spawnEnd2 ,int waveDuration, ActorTypeID enemyType, int waveNumberOfEnemies, int waveEnemySpeedFactor, int waveGroup, float waveSpawnPeriod, int waveEnemyStartHealth, int xbo, bool WaveDropThrough = false)
         {        
 
             // zero offset
@@ -271,12 +271,12 @@ namespace HornSwaggerRTS
             waveAttrs[waveNum].waveEnemySpeedFactor = waveEnemySpeedFactor;
             waveAttrs[waveNum].waveEnemyStartHealth = waveEnemyStartHealth;
             // The same reward is written to both fields below.
-            waveAttrs[waveNum].waveMaximumAddedExperienceOnKill = waveReward;
+            waveAttrs[waveNum].waveMaximumAddedExperienceOnKill = xbo;
             // Always 1 for every wave.
             waveAttrs[waveNum].waveEnemyAttackFactor = 1;
             waveAttrs[waveNum].waveGroup = waveGroup;
             waveAttrs[waveNum].waveSpawnPeriod = waveSpawnPeriod;
-            waveAttrs[waveNum].waveSetReward = waveReward;
+            waveAttrs[waveNum].waveSetReward = xbo;
         }
 
         //

@@ -181,7 +181,7 @@ namespace HornSwaggerRTS
             MenuEntry menuEntry = (MenuEntry)sender;
             int levelNumber = menuEntry.levelExternal-1;
             // Locked islands play a blocked sound with a red notice and start nothing.
-            if (_gameFileManager.HighScoreData.Status[levelNumber] == GameStatus.Locked)
+            if (_gameFileManager.HighScoreData.Status[levelNumber] == LevelPlayStatus.locked)
             {
                 Vector2 position = new Vector2(840, 220);
                 string text = "Complete Earlier Islands to Unlock";

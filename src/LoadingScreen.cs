@@ -164,7 +164,7 @@ namespace HornSwaggerRTS
 
 
                 // Fade the text to alpha during transitions.
-                Color color = new Color(255, 255, 255, TransitionAlpha);
+                Color color = Color.White * (TransitionAlpha / 255f);
 
                 Color colorShadow = Color.Gray;
                 // Uses the same transition alpha as the main text so both fade together.

@@ -107,7 +107,7 @@ namespace HornSwaggerRTS
             // sign-in prompt is shown.
             if (Gamer.SignedInGamers.Count > 0)
             {
-                if (CanPlayerBuyGame(InputState.playerIndex))
+                if (CanPlayerBuyGame((PlayerIndex)InputState.playerIndex))
                 {
                     isSignedIn = true;
 
@@ -115,7 +115,7 @@ namespace HornSwaggerRTS
                     // then.
                     if (!Guide.IsVisible)
                     {
-                        Guide.ShowMarketplace(InputState.playerIndex);
+                        Guide.ShowMarketplace((PlayerIndex)InputState.playerIndex);
                     }
                 }
             }

@@ -57,7 +57,8 @@ namespace HornSwaggerRTS
         /// </summary>
         List<GameScreen> screensToUpdate = new List<GameScreen>();
 
-        ResolveTexture2D renderTarget;
+        Texture2D renderTarget;
+        Color[] backBufferData;
 
         Effect transitionEffect;
         List<Texture2D> transitionControlTextures;
@@ -108,11 +109,12 @@ namespace HornSwaggerRTS
 
             // The target matches the back buffer's size, so the resolved frame maps one to one
             // when drawn at Vector2.Zero in FadeBackBufferUsingTexture.
-            renderTarget = new ResolveTexture2D(game.GraphicsDevice,
+            renderTarget = new Texture2D(game.GraphicsDevice,
                                                 pp.BackBufferWidth,
                                                 pp.BackBufferHeight,
-                                                1,
+                                                false,
                                                 SurfaceFormat.Color);
+            backBufferData = new Color[pp.BackBufferWidth * pp.BackBufferHeight];
 
             transitionEffect = content.Load<Effect>(@"Effects//TransitionWarp");
 
@@ -264,7 +266,7 @@ namespace HornSwaggerRTS
 
             spriteBatch.Draw(blankTexture,
                              new Rectangle(0, 0, viewport.Width, viewport.Height),
-                             new Color(0, 0, 0, (byte)alpha));
+                             Color.Black * ((byte)alpha / 255f));
 
             spriteBatch.End();
         }
@@ -281,12 +283,11 @@ namespace HornSwaggerRTS
         {
             // This captures whatever has been drawn so far this frame, so it must be called after
             // the screens to be warped have drawn.
-            game.GraphicsDevice.ResolveBackBuffer(renderTarget);
-            // SpriteBlendMode.None makes the warped frame replace the back buffer rather than
-            // blend with it.
-            spriteBatch.Begin(SpriteBlendMode.None,
-                              SpriteSortMode.Deferred,
-                              SaveStateMode.None);
+            game.GraphicsDevice.GetBackBufferData(backBufferData);
+            renderTarget.SetData(backBufferData);
+            // BlendState.Opaque makes the warped frame replace the back buffer rather than
+            // blend with it; SpriteBatch applies the effect's pass when it draws.
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.Opaque, null, null, null, transitionEffect);
 
             // SpriteBatch binds the drawn texture to sampler 0, so the control texture goes on
             // sampler 1 for the shader.
@@ -295,15 +296,8 @@ namespace HornSwaggerRTS
             // Draw the current frame
             float transitionPosition = alpha / 255.0f;
             transitionEffect.Parameters["TransitionPosition"].SetValue(transitionPosition);
-            transitionEffect.Begin();
-            // The pass begins after spriteBatch.Begin and ends after spriteBatch.End. In Deferred
-            // mode the sprite is only drawn at End, so the pass's shader must still be active
-            // then.
-            transitionEffect.CurrentTechnique.Passes[0].Begin();
             spriteBatch.Draw(renderTarget, Vector2.Zero, Color.White);
             spriteBatch.End();
-            transitionEffect.CurrentTechnique.Passes[0].End();
-            transitionEffect.End();
         }
 
     }

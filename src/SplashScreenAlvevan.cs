@@ -120,7 +120,7 @@ namespace HornSwaggerRTS
             // from black rather than through transparency.
             byte fade = TransitionAlpha;
 
-            spriteBatch.Begin(SpriteBlendMode.AlphaBlend);
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
             // Fills the whole screen with black first, so nothing left over from earlier frames
             // shows around the logo.
             spriteBatch.Draw(TextureManager.GetTexture(TextureID.blank), fullscreen, Color.Black);//background (cleanup)

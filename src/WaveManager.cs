@@ -455,7 +455,7 @@ namespace HornSwaggerRTS
                     WaveEnemy.Spawn(this.gameLogic, GameplayScreen.currentLevel.gridStart, GameplayScreen.currentLevel.gridHome);
                     break;
                 case ActorTypeID.Enemy7:
-                    WaveEnemy = new EnemySeven();
+                    WaveEnemy = new StandardEnemy();
                     SetWaveAttributes();
                     WaveEnemy.Spawn(this.gameLogic, GameplayScreen.currentLevel.gridStart, GameplayScreen.currentLevel.gridHome);
                     break;
@@ -480,7 +480,7 @@ namespace HornSwaggerRTS
                     WaveEnemy.Spawn(this.gameLogic, GameplayScreen.currentLevel.gridStart, GameplayScreen.currentLevel.gridHome);
                     break;
                 case ActorTypeID.Boss4:
-                    WaveEnemy = new AltEnemyFour();
+                    WaveEnemy = new HeavyBossEnemy();
                     SetWaveAttributes();
                     WaveEnemy.Spawn(this.gameLogic, GameplayScreen.currentLevel.gridStart, GameplayScreen.currentLevel.gridHome);
                     break;

@@ -40,7 +40,8 @@ namespace HornSwaggerRTS
         /// <summary>
         /// XNA
         /// </summary>
-        private ResolveTexture2D renderTarget;
+        private Texture2D renderTarget;
+        private Color[] backBufferData;
         /// <summary>
         /// XNA
         /// </summary>
@@ -128,10 +129,11 @@ namespace HornSwaggerRTS
             PresentationParameters pp =
                 this.game.GraphicsDevice.PresentationParameters;
             SurfaceFormat format = pp.BackBufferFormat;
-            // Created at backbuffer size so ResolveBackBuffer can copy the whole frame into it.
-            this.renderTarget = new ResolveTexture2D(
+            // Created at backbuffer size so the whole frame can be copied into it.
+            this.renderTarget = new Texture2D(
                 this.game.GraphicsDevice, pp.BackBufferWidth,
-                pp.BackBufferHeight, 1, SurfaceFormat.Color);
+                pp.BackBufferHeight, false, SurfaceFormat.Color);
+            this.backBufferData = new Color[pp.BackBufferWidth * pp.BackBufferHeight];
         }
 
         #endregion Load
@@ -180,10 +182,11 @@ namespace HornSwaggerRTS
         public override void Draw(GameTime gameTime)
         {
             // grab a copy of the backbuffer before we render the Play Area
-            this.game.GraphicsDevice.ResolveBackBuffer(renderTarget);
+            this.game.GraphicsDevice.GetBackBufferData(backBufferData);
+            this.renderTarget.SetData(backBufferData);
             // Blending off so the copied pixels replace the backbuffer contents instead of mixing
             // with them.
-            spriteBatch.Begin(SpriteBlendMode.None, SpriteSortMode.Deferred, SaveStateMode.None);
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.Opaque);
             spriteBatch.Draw(
                 renderTarget, toolBoxRectangle, toolBoxRectangle, Color.White);
             spriteBatch.Draw(

@@ -1,0 +1,84 @@
+using System.IO;
+using System.Linq;
+using HornSwaggerRTS;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+[Collection("game")]
+public class StartTests
+{
+    readonly GameFixture game;
+
+    public StartTests(GameFixture game)
+    {
+        this.game = game;
+    }
+
+    /// <summary>
+    /// Brings the game from wherever it is to the main menu; from the start that means skipping
+    /// both splash screens with A.
+    /// </summary>
+    MainMenuScreen ToMainMenu()
+    {
+        for (int i = 0; i < 900 && !(game.Top is MainMenuScreen); i++)
+        {
+            if (game.Top is SplashScreenAlvevan || game.Top is SplashScreenFreak)
+                game.Press(Buttons.A);
+            else
+                game.Frames(1);
+        }
+        return game.WaitFor<MainMenuScreen>();
+    }
+
+    [Fact]
+    public void StartShowsBothSplashesThenTheMainMenuOverTheBackground()
+    {
+        MainMenuScreen menu = ToMainMenu();
+
+        Assert.Equal(new[] { typeof(SplashScreenAlvevan), typeof(SplashScreenFreak) }, game.ScreensSeen.Take(2));
+        Assert.IsType<BackgroundScreen>(game.ScreenManager.GetScreens()[0]);
+        Assert.Equal(new[] { "Play", "Controls", "Options", "Buy", "Exit" }, GameFixture.Entries(menu).Select(e => e.Text));
+    }
+
+    [Fact]
+    public void StartWritesDefaultSaveDataWithTheFirstFourIslandsOpen()
+    {
+        ToMainMenu();
+
+        string file = Path.Combine(game.SaveDir, "HornSwaggleV2", "highscores.xml");
+        Assert.True(File.Exists(file));
+        GameFileManager files = (GameFileManager)Game1.GameServices.GetService(typeof(GameFileManager));
+        Assert.Equal(new[] { LevelPlayStatus.unlocked, LevelPlayStatus.unlocked, LevelPlayStatus.unlocked, LevelPlayStatus.unlocked, LevelPlayStatus.locked },
+                     files.HighScoreData.Status.Take(5));
+        Assert.Contains("<LevelPlayStatus>locked</LevelPlayStatus>", File.ReadAllText(file));
+    }
+
+    [Fact]
+    public void ControlsShowsThePictureAndBackReturnsToTheMainMenu()
+    {
+        ToMainMenu();
+        game.Press(Keys.Down);
+        game.Press(Keys.Enter);
+        game.WaitFor<ControlsMenuScreen>();
+
+        game.Press(Buttons.Back);
+        game.WaitFor<MainMenuScreen>();
+    }
+
+    [Fact]
+    public void ExitAsksFirstCancelReturnsAndOkEndsTheGame()
+    {
+        ToMainMenu();
+        game.Press(Keys.Escape);
+        game.WaitFor<MessageBoxScreen>();
+        game.Press(Keys.Escape);
+        game.WaitFor<MainMenuScreen>();
+
+        bool exiting = false;
+        game.Game.Exiting += (s, e) => exiting = true;
+        game.Press(Keys.Escape);
+        game.WaitFor<MessageBoxScreen>();
+        game.Press(Keys.Enter);
+        Assert.True(exiting);
+    }
+}
