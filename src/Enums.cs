@@ -333,13 +333,25 @@ namespace HornSwaggerRTS
         scopeXXLarge = 190,
     }
 
+    /// <summary>
+    /// The shape of the red box that marks a toolbox button: a 29, 42 or 47 pixel square, a tab or
+    /// a wide tab. The box slides between two buttons with the animation named
+    /// "from_to_to" (ChildAnimationTextureID), for example Sq42_to_Tab.
+    /// </summary>
     public enum RedBoxID
     {
-
+        Sq29,
+        Sq42,
+        Sq47,
+        Tab,
+        TabWide,
     }
 
     /// <summary>
     /// Indexes GameplayScreen.ScreenButtons: 0-11 are the toolbox buttons, ids above 11 are tabs; ScreenButtons[13] is the targeting tab.
+    /// PanelChoice, badChoice and selectSubTab hold no button: they only mark where the tabs, the
+    /// top-level tabs and the Select tab's sub-tabs begin, for the comparisons the tabs make.
+    /// Targeting is the slot of the targeting row in use; each row also has its own id.
     /// </summary>
     public enum ScreenButtonsID
     {
@@ -363,7 +375,12 @@ namespace HornSwaggerRTS
         selectSubTab,
         Status,
         Upgrade,
+        Targeting0,
         Targeting1,
+        Targeting2,
+        Targeting3,
+        Targeting4,
+        Targeting5,
         Help,
         blank,
     }

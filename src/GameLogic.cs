@@ -156,9 +156,9 @@ namespace HornSwaggerRTS
                waveManager = new WaveManager(this);
 
                // Initialize the Pools
-               poolCannons = new Pool<Cannon>(CannonPoolNumber);
-               poolFreeBooter = new Pool<FreeBooterEnemy>(FreeBooterPoolNumber);
-               poolBullet = new Pool<Bullet>(BulletPoolNumber);
+               poolCannons = new Pool<Cannon>(GameplayScreen.currentLevel.CannonPoolNumber);
+               poolFreeBooter = new Pool<FreeBooterEnemy>(GameplayScreen.currentLevel.FreeBooterPoolNumber);
+               poolBullet = new Pool<Bullet>(GameplayScreen.currentLevel.BulletPoolNumber);
 
                targeting = new Targeting(this);  // Targeting HERE because it relies on the pools
 

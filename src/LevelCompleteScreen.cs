@@ -36,6 +36,7 @@ namespace HornSwaggerRTS
             // chain. The level list ends up on top.
             InputState.GameplayScreenActive = false;
             GameplayScreen.GameStarted = false;
+            GameplayScreen.GamePaused = false;
             LoadingScreen.Load(ScreenManager, false, new GameScreen[] { new BackgroundScreen(), new MainMenuScreen(), new LevelsMenuScreen()  });
         }
 

@@ -221,6 +221,13 @@ namespace HornSwaggerRTS
                     int scoreAchieved = gameLogic.bank.Score;
                     gameLogic.gameplayScreen.ScreenManager.AddScreen(new LevelCompleteScreen(levelNumber, scoreAchieved, false));
                 }
+                // Lives below 0 lose the level, and the fail screen gives the island's clues.
+                else if (gameLogic.bank.Lives < 0)
+                {
+                    GameplayScreen.GamePaused = true;
+                    StaticHub.tutorialIsActive = false;
+                    gameLogic.gameplayScreen.ScreenManager.AddScreen(new LevelFailedScreen(GameplayScreen.currentLevel.levelExternalNumber, GameplayScreen.currentLevel.clueOnFail));
+                }
             }
         }//Update()
 
