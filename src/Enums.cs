@@ -51,6 +51,9 @@ namespace HornSwaggerRTS
         redTree,
         snowball,
         voodoo,
+        // The short names the tutorial scripts drop enemies by ("drop e1 ...", "drop b3 ...").
+        e1 = Enemy1,
+        b3 = Boss3,
     }
 
     /// <summary>

@@ -613,10 +613,10 @@ namespace HornSwaggerRTS
         #region Toolbox
 
         /// <summary>
-        /// Makes the button with this id the current one at once, in its selected look. The red box
+        /// Makes the button with this id the current one and selects it at once. The red box
         /// slides to it once Redboxdelay runs out (ToggleButton sets the delay when the right
-        /// stick moves), and the button's own selection follows when the box arrives, in
-        /// GoToScreenButton().
+        /// stick moves), and the buttons change their look when it arrives, in
+        /// GoToScreenButton(). A bigger footprint is pushed back off any edge it covers.
         /// </summary>
         public void GoToScreenButton(ScreenButtonsID screenButtonID)
         {
@@ -630,25 +630,25 @@ namespace HornSwaggerRTS
             redBoxStartShape = CurrButton.Redbox;
             redBoxWaiting = true;
 
+            CurrButton = nextButton;
+            CurrButton.doSelectThisButton();
+            processInput.EdgeHandlerFootPrintChange(subSquareListAttributes);
+        }
+
+        /// <summary>
+        /// Called by the red box lerp when the box reaches the current button, which now shows
+        /// selected while every other button goes back to its unselected look.
+        /// </summary>
+        public void GoToScreenButton()
+        {
             foreach (ToggleButton button in ScreenButtons)
             {
-                if (button != null)
+                if (button != null && button != CurrButton)
                 {
                     button.returnScreenButtonToUnselectedState();
                 }
             }
-            CurrButton = nextButton;
             CurrButton.doSelectThisButtonGraphics();
-        }
-
-        /// <summary>
-        /// Called by the red box lerp when the box reaches the current button: the button now
-        /// takes effect, and a bigger footprint is pushed back off any edge it covers.
-        /// </summary>
-        public void GoToScreenButton()
-        {
-            CurrButton.doSelectThisButton();
-            processInput.EdgeHandlerFootPrintChange(subSquareListAttributes);
         }
 
         /// <summary>
@@ -1243,20 +1243,47 @@ namespace HornSwaggerRTS
 
         #region Tutorial
 
+        /// <summary>
+        /// A scripted enemy (the tutorial drops the Free Booter and Jack Tar) walking from start
+        /// to home at the script's speed.
+        /// </summary>
         public void TutorialDropEnemy(ActorTypeID actorTypeID, GridCoord start, GridCoord home, int speed)
         {
+            Enemy enemy = actorTypeID == ActorTypeID.Boss3 ? (Enemy)new JackTarBoss() : gameLogic.PoolFreeBooter.Fetch();
+            enemy.actorAttr.actorMaxLinearSpeed = speed;
+            enemy.Initialise();
+            enemy.Spawn(gameLogic, start, home);
         }
 
+        /// <summary>
+        /// The tutorial's input, whose control groups a script step can switch off, or the
+        /// normal one.
+        /// </summary>
         public void TutorialInputModeOn(bool isOn)
         {
+            processInput = isOn ? new ProcessInputTutorial(this) : new ProcessInputScreenButtons(this);
         }
 
         public void TutorialInputONOFF(TutorialGamePadButtonControlID controlID)
         {
+            ProcessInputTutorial input = processInput as ProcessInputTutorial;
+            if (input != null && controlID == TutorialGamePadButtonControlID.AllOFF)
+            {
+                input.CursoMovementON = input.RightThumbstickRightON = input.StartGameON = input.PauseGameON = false;
+                input.ProcessPenPickupDropON = input.BaseTowerTogglerON = input.XButtonON = input.ZoomButtonON = false;
+            }
         }
 
+        /// <summary>
+        /// The selected turret gains an experience level; like experience from kills, never past
+        /// its upgrade level.
+        /// </summary>
         public void TutorialUpgradeExperience()
         {
+            if (currSelTurret.experienceLevel < currSelTurret.upgradeLevel)
+            {
+                currSelTurret.doExperienceIncrease();
+            }
         }
 
         #endregion

@@ -77,6 +77,11 @@ namespace HornSwaggerRTS
             get { return storageDevice != null && storageDevice.IsConnected; }
         }
 
+        /// <summary>
+        /// The chosen device, for a component that opens the container itself (ScriptFileManager).
+        /// </summary>
+        public StorageDevice Device { get { return storageDevice; } }
+
         #endregion
 
         #region Initialization

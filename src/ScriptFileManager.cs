@@ -390,6 +390,7 @@ namespace HornSwaggerRTS
         /// </summary>
         private void storageDeviceManager_DeviceSelected(object sender, EventArgs e)
         {
+            storageDevice = storageDeviceManager.Device;
         }
 
 
