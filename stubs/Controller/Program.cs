@@ -9,7 +9,7 @@
 //   press BUTTON [seconds]           down, then up after seconds (default 0.1)
 //   hold BUTTON seconds              the same, with the time required
 //   down BUTTON | up BUTTON          press or let go, and leave it so
-//   trigger Left|Right value seconds pull a trigger to value (0..1), let go after seconds
+//   trigger Left|Right value [seconds] pull a trigger to value (0..1), let go after seconds (or leave it)
 //   stick Left|Right x y seconds     push a stick to x, y (-1..1, y up positive), centre it after seconds
 //   wait seconds                     do nothing for that long
 //   quit                             end the game
@@ -148,11 +148,12 @@ namespace HornSwaggerRTS.Controller
                     }
                     case "trigger":
                     {
-                        Count(w, 4, 4);
+                        Count(w, 3, 4);
                         bool left = Side(w[1]);
                         float v = Number(w[2], 0, 1);
-                        steps.Enqueue(new Step(p => p.SetTrigger(left, v), Seconds(w[3])));
-                        steps.Enqueue(new Step(p => p.SetTrigger(left, 0), 0));
+                        // Without seconds the trigger stays pulled, as "down" leaves a button.
+                        steps.Enqueue(new Step(p => p.SetTrigger(left, v), w.Length > 3 ? Seconds(w[3]) : 0));
+                        if (w.Length > 3) steps.Enqueue(new Step(p => p.SetTrigger(left, 0), 0));
                         break;
                     }
                     case "stick":
