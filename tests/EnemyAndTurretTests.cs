@@ -24,56 +24,12 @@ public class EnemyAndTurretTests
     }
 
     /// <summary>
-    /// From wherever the game is to the main menu; an island another test left open is closed as
-    /// Quit Island closes it.
-    /// </summary>
-    void ToMainMenu()
-    {
-        if (game.ScreenManager.GetScreens().Any(s => s is GameplayScreen))
-        {
-            InputState.GameplayScreenActive = false;
-            GameplayScreen.GameStarted = false;
-            GameplayScreen.GamePaused = false;
-            LoadingScreen.Load(game.ScreenManager, false, new BackgroundScreen(), new MainMenuScreen());
-        }
-        for (int i = 0; i < 900 && !(game.Top is MainMenuScreen); i++)
-        {
-            if (game.Top is SplashScreenAlvevan || game.Top is SplashScreenFreak)
-                game.Press(Buttons.A);
-            else
-                game.Frames(1);
-        }
-        game.WaitFor<MainMenuScreen>();
-    }
-
-    void Select(MenuScreen menu, int index)
-    {
-        FieldInfo selected = typeof(MenuScreen).GetField("selectedEntry", BindingFlags.NonPublic | BindingFlags.Instance);
-        for (int i = 0; i < 20 && (int)selected.GetValue(menu) != index; i++)
-            game.Press(Keys.Down);
-        Assert.Equal(index, (int)selected.GetValue(menu));
-    }
-
-    /// <summary>
     /// Main menu, Play, the island Level_a, as the player goes; then Start, and the frames until
     /// the single press takes effect.
     /// </summary>
     GameplayScreen StartTwinCoves()
     {
-        if (!GamePad.GetState(PlayerIndex.One).IsConnected)
-        {
-            VirtualPad.Attach();
-            // Game.Run's loop would take SDL's device-added event and open the pad for GamePad;
-            // RunOneFrame pumps no events, so it is done here as that loop does it.
-            typeof(Joystick).GetMethod("AddDevices", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            Assert.True(GamePad.GetState(PlayerIndex.One).IsConnected);
-        }
-        ToMainMenu();
-        game.Press(Keys.Enter);
-        LevelsMenuScreen islands = game.WaitFor<LevelsMenuScreen>();
-        Select(islands, GameFixture.Entries(islands).ToList().FindIndex(e => e.levelInternal == 'a'));
-        game.Press(Keys.Enter);
-        GameplayScreen play = game.WaitFor<GameplayScreen>();
+        GameplayScreen play = game.OpenIsland('a');
 
         game.Press(Buttons.Start);
         for (int i = 0; i < 120 && !GameplayScreen.GameStarted; i++)
@@ -103,7 +59,7 @@ public class EnemyAndTurretTests
         if (!(game.Top is GameplayScreen))
             return;
         game.Press(Buttons.Back);
-        Select(game.WaitFor<PauseMenuScreen>(), 2);
+        game.Select(game.WaitFor<PauseMenuScreen>(), 2);
         game.Press(Keys.Enter);
         game.WaitFor<MessageBoxScreen>();
         game.Press(Keys.Enter);

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using HornSwaggerRTS;
+using HornSwaggerRTS.Controller;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -65,6 +66,65 @@ public sealed class GameFixture : IDisposable
     internal static IList<MenuEntry> Entries(GameScreen menu)
     {
         return (IList<MenuEntry>)menu.GetType().GetProperty("MenuEntries", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(menu);
+    }
+
+    /// <summary>
+    /// From wherever the game is to the main menu: the splashes skipped with A, an island another
+    /// test left open closed with the flags the pause menu's Quit Island clears.
+    /// </summary>
+    internal MainMenuScreen ToMainMenu()
+    {
+        if (ScreenManager.GetScreens().Any(s => s is GameplayScreen))
+        {
+            InputState.GameplayScreenActive = false;
+            GameplayScreen.GameStarted = false;
+            GameplayScreen.GamePaused = false;
+            LoadingScreen.Load(ScreenManager, false, new BackgroundScreen(), new MainMenuScreen());
+        }
+        for (int i = 0; i < 900 && !(Top is MainMenuScreen); i++)
+        {
+            if (Top is SplashScreenAlvevan || Top is SplashScreenFreak)
+                Press(Buttons.A);
+            else
+                Frames(1);
+        }
+        return WaitFor<MainMenuScreen>();
+    }
+
+    /// <summary>
+    /// Moves the menu's cursor down to the entry at index, as the player does.
+    /// </summary>
+    internal void Select(MenuScreen menu, int index)
+    {
+        FieldInfo selected = typeof(MenuScreen).GetField("selectedEntry", BindingFlags.NonPublic | BindingFlags.Instance);
+        for (int i = 0; i < 20 && (int)selected.GetValue(menu) != index; i++)
+            Press(Keys.Down);
+        Assert.Equal(index, (int)selected.GetValue(menu));
+    }
+
+    /// <summary>
+    /// Main menu, Play, the island, as the player goes, with the controller stand-in's pad plugged
+    /// in (during play the game pauses without one). afterChoice runs once the island is chosen
+    /// and initialised, before its screen loads.
+    /// </summary>
+    internal GameplayScreen OpenIsland(char levelInternal, Action afterChoice = null)
+    {
+        if (!GamePad.GetState(PlayerIndex.One).IsConnected)
+        {
+            VirtualPad.Attach();
+            // Game.Run's loop would take SDL's device-added event and open the pad for GamePad;
+            // RunOneFrame pumps no events, so it is done here as that loop does it.
+            typeof(Joystick).GetMethod("AddDevices", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Assert.True(GamePad.GetState(PlayerIndex.One).IsConnected);
+        }
+        Select(ToMainMenu(), 0);
+        Press(Keys.Enter);
+        LevelsMenuScreen islands = WaitFor<LevelsMenuScreen>();
+        Select(islands, Entries(islands).ToList().FindIndex(e => e.levelInternal == levelInternal));
+        Press(Keys.Enter);
+        if (afterChoice != null)
+            afterChoice();
+        return WaitFor<GameplayScreen>();
     }
 
     public void Press(Keys key)

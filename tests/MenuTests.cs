@@ -18,33 +18,6 @@ public class MenuTests
         this.game = game;
     }
 
-    /// <summary>
-    /// Brings the game from wherever it is to the main menu; from the start that means skipping
-    /// both splash screens with A.
-    /// </summary>
-    MainMenuScreen ToMainMenu()
-    {
-        for (int i = 0; i < 900 && !(game.Top is MainMenuScreen); i++)
-        {
-            if (game.Top is SplashScreenAlvevan || game.Top is SplashScreenFreak)
-                game.Press(Buttons.A);
-            else
-                game.Frames(1);
-        }
-        return game.WaitFor<MainMenuScreen>();
-    }
-
-    /// <summary>
-    /// Moves the menu's cursor down to the entry at index, as the player does.
-    /// </summary>
-    void Select(MenuScreen menu, int index)
-    {
-        FieldInfo selected = typeof(MenuScreen).GetField("selectedEntry", BindingFlags.NonPublic | BindingFlags.Instance);
-        for (int i = 0; i < 20 && (int)selected.GetValue(menu) != index; i++)
-            game.Press(Keys.Down);
-        Assert.Equal(index, (int)selected.GetValue(menu));
-    }
-
     GameFileManager Files
     {
         get { return (GameFileManager)Game1.GameServices.GetService(typeof(GameFileManager)); }
@@ -86,8 +59,8 @@ public class MenuTests
     public void OptionsStepTheMusicAndEffectsVolumesAndCancelGoesBack()
     {
         int music = Dashboard.musicVolume, effects = Dashboard.effectsVolume;
-        MainMenuScreen main = ToMainMenu();
-        Select(main, 2);
+        MainMenuScreen main = game.ToMainMenu();
+        game.Select(main, 2);
         game.Press(Keys.Enter);
         OptionsMenuScreen options = game.WaitFor<OptionsMenuScreen>();
         try
@@ -118,11 +91,11 @@ public class MenuTests
     [Fact]
     public void CreditsOpenFromOptionsAndBackReturnsThere()
     {
-        MainMenuScreen main = ToMainMenu();
-        Select(main, 2);
+        MainMenuScreen main = game.ToMainMenu();
+        game.Select(main, 2);
         game.Press(Keys.Enter);
         OptionsMenuScreen options = game.WaitFor<OptionsMenuScreen>();
-        Select(options, 2);
+        game.Select(options, 2);
         game.Press(Keys.Enter);
         game.WaitFor<CreditsMenuScreen>();
 
@@ -135,8 +108,8 @@ public class MenuTests
     [Fact]
     public void BuyInTrialAsksToSignInAndTheGameStaysATrial()
     {
-        MainMenuScreen main = ToMainMenu();
-        Select(main, 3);
+        MainMenuScreen main = game.ToMainMenu();
+        game.Select(main, 3);
         game.Press(Keys.Enter);
         game.WaitFor<MessageBoxScreen>();
 
@@ -149,8 +122,8 @@ public class MenuTests
     [Fact]
     public void IslandsMenuListsTheIslandsRefusesALockedOneAndCyclesTheDifficulty()
     {
-        MainMenuScreen main = ToMainMenu();
-        Select(main, 0);
+        MainMenuScreen main = game.ToMainMenu();
+        game.Select(main, 0);
         game.Press(Keys.Enter);
         LevelsMenuScreen islands = game.WaitFor<LevelsMenuScreen>();
         Assert.Equal(new[] { "Difficulty: Captain", "Tutorial", "Squared Island", "Twin Coves", "Pirate Island", "Tranquil Keys", "Escarp Island",
@@ -158,13 +131,13 @@ public class MenuTests
                      GameFixture.Entries(islands).Select(e => e.Text));
 
         // Island 5 is locked in the default progress.
-        Select(islands, 5);
+        game.Select(islands, 5);
         game.Press(Keys.Enter);
         Assert.Same(islands, game.Top);
         IList texts = (IList)typeof(EffectsManager).GetField("textList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         Assert.Contains(texts.Cast<object>(), t => (string)t.GetType().GetField("text").GetValue(t) == "Complete Earlier Islands to Unlock");
 
-        Select(islands, 0);
+        game.Select(islands, 0);
         string[] seen = new string[3];
         for (int i = 0; i < 3; i++)
         {
@@ -180,7 +153,7 @@ public class MenuTests
     [Fact]
     public void FinishingAnIslandGroupShowsTheNewIslandsNoticeAndAClosesIt()
     {
-        ToMainMenu();
+        game.ToMainMenu();
         WithIslandCompleted(3, 4, () =>
         {
             game.WaitFor<LevelOpenedScreen>();
@@ -196,14 +169,14 @@ public class MenuTests
     [Fact]
     public void FinishingTheLastIslandShowsTheGameCompleteNoticeAndOpensNightmare()
     {
-        ToMainMenu();
+        game.ToMainMenu();
         WithIslandCompleted(11, 12, () =>
         {
             game.WaitFor<GameCompleteScreen>();
             game.Press(Buttons.A);
             LevelsMenuScreen islands = game.WaitFor<LevelsMenuScreen>();
 
-            Select(islands, 0);
+            game.Select(islands, 0);
             for (int i = 0; i < 4 && GameFixture.Entries(islands)[0].Text != "Difficulty: Nightmare"; i++)
                 game.Press(Keys.Enter);
             Assert.Equal("Difficulty: Nightmare", GameFixture.Entries(islands)[0].Text);

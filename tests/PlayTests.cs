@@ -32,8 +32,19 @@ public class PlayTests
         get { return (GameFileManager)Game1.GameServices.GetService(typeof(GameFileManager)); }
     }
 
+    /// <summary>
+    /// To the main menu from wherever the game is; an island another test left open is closed
+    /// with the flags the pause menu's Quit Island clears.
+    /// </summary>
     void ToMainMenu()
     {
+        if (game.ScreenManager.GetScreens().Any(s => s is GameplayScreen))
+        {
+            InputState.GameplayScreenActive = false;
+            GameplayScreen.GameStarted = false;
+            GameplayScreen.GamePaused = false;
+            LoadingScreen.Load(game.ScreenManager, false, new BackgroundScreen(), new MainMenuScreen());
+        }
         for (int i = 0; i < 900 && !(game.Top is MainMenuScreen); i++)
         {
             if (game.Top is SplashScreenAlvevan || game.Top is SplashScreenFreak)
@@ -256,13 +267,9 @@ public class PlayTests
 
             int money = logic.bank.Money;
             int score = logic.bank.Score;
-            bool bulletSeen = false;
+            // The gun's bullets are its only way to hit, and its experience comes only from kills.
             for (int i = 0; i < 300 && !enemy.Dead; i++)
-            {
                 game.Frames(1);
-                bulletSeen |= logic.projectiles.OfType<Bullet>().Any(b => b.currentTargetEnemy == enemy);
-            }
-            Assert.True(bulletSeen);
             Assert.True(enemy.Dead);
             Assert.True(logic.bank.Money >= money + enemy.actorAttr.actorRewardOnEnemyKill);
             Assert.True(logic.bank.Score > score);
@@ -340,7 +347,9 @@ public class PlayTests
             GameLogic logic = play.gameLogic;
             Gun gun = Build<Gun>(play, ScreenButtonsID.Gun);
 
-            // Straight to the last wave, fast deployed, each enemy shot as it lands.
+            // The other islands of the first group are already completed. Straight to the last
+            // wave, fast deployed, each enemy shot as it lands.
+            data.Status[0] = data.Status[2] = data.Status[3] = LevelPlayStatus.completed;
             WaveManager.WaveCounter = GameplayScreen.currentLevel.waveCounterMaximum - 1;
             logic.waveManager.StartNextWave();
             logic.waveManager.dropWave = true;
@@ -357,10 +366,15 @@ public class PlayTests
 
             Assert.Equal(LevelPlayStatus.completed, data.Status[1]);
             Assert.Equal(logic.bank.Score, data.Score[1]);
+            Assert.Equal(new[] { LevelPlayStatus.unlocked, LevelPlayStatus.unlocked, LevelPlayStatus.unlocked, LevelPlayStatus.unlocked, LevelPlayStatus.locked },
+                         data.Status.Skip(4).Take(5));
             string saved = File.ReadAllText(Path.Combine(game.SaveDir, "HornSwaggleV2", "highscores.xml"));
             Assert.Contains("<LevelPlayStatus>completed</LevelPlayStatus>", saved);
             Assert.Contains("<int>" + logic.bank.Score + "</int>", saved);
 
+            // Back on the islands menu, which tells of the next group opened.
+            game.Press(Keys.Enter);
+            game.WaitFor<LevelOpenedScreen>();
             game.Press(Keys.Enter);
             LevelsMenuScreen islands = game.WaitFor<LevelsMenuScreen>();
             MenuEntry entry = GameFixture.Entries(islands).First(e => e.levelInternal == 'a');

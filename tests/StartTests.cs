@@ -14,26 +14,10 @@ public class StartTests
         this.game = game;
     }
 
-    /// <summary>
-    /// Brings the game from wherever it is to the main menu; from the start that means skipping
-    /// both splash screens with A.
-    /// </summary>
-    MainMenuScreen ToMainMenu()
-    {
-        for (int i = 0; i < 900 && !(game.Top is MainMenuScreen); i++)
-        {
-            if (game.Top is SplashScreenAlvevan || game.Top is SplashScreenFreak)
-                game.Press(Buttons.A);
-            else
-                game.Frames(1);
-        }
-        return game.WaitFor<MainMenuScreen>();
-    }
-
     [Fact]
     public void StartShowsBothSplashesThenTheMainMenuOverTheBackground()
     {
-        MainMenuScreen menu = ToMainMenu();
+        MainMenuScreen menu = game.ToMainMenu();
 
         Assert.Equal(new[] { typeof(SplashScreenAlvevan), typeof(SplashScreenFreak) }, game.ScreensSeen.Take(2));
         Assert.IsType<BackgroundScreen>(game.ScreenManager.GetScreens()[0]);
@@ -43,7 +27,7 @@ public class StartTests
     [Fact]
     public void StartWritesDefaultSaveDataWithTheFirstFourIslandsOpen()
     {
-        ToMainMenu();
+        game.ToMainMenu();
 
         string file = Path.Combine(game.SaveDir, "HornSwaggleV2", "highscores.xml");
         Assert.True(File.Exists(file));
@@ -56,7 +40,7 @@ public class StartTests
     [Fact]
     public void ControlsShowsThePictureAndBackReturnsToTheMainMenu()
     {
-        ToMainMenu();
+        game.ToMainMenu();
         game.Press(Keys.Down);
         game.Press(Keys.Enter);
         game.WaitFor<ControlsMenuScreen>();
@@ -68,7 +52,7 @@ public class StartTests
     [Fact]
     public void ExitAsksFirstCancelReturnsAndOkEndsTheGame()
     {
-        ToMainMenu();
+        game.ToMainMenu();
         game.Press(Keys.Escape);
         game.WaitFor<MessageBoxScreen>();
         game.Press(Keys.Escape);

@@ -26,53 +26,9 @@ public class TutorialTests
 
     #region Helpers
 
-    void ToMainMenu()
-    {
-        for (int i = 0; i < 900 && !(game.Top is MainMenuScreen); i++)
-        {
-            if (game.Top is SplashScreenAlvevan || game.Top is SplashScreenFreak)
-                game.Press(Buttons.A);
-            else
-                game.Frames(1);
-        }
-        game.WaitFor<MainMenuScreen>();
-    }
-
-    void Select(MenuScreen menu, int index)
-    {
-        FieldInfo selected = typeof(MenuScreen).GetField("selectedEntry", BindingFlags.NonPublic | BindingFlags.Instance);
-        for (int i = 0; i < 20 && (int)selected.GetValue(menu) != index; i++)
-            game.Press(Keys.Down);
-        Assert.Equal(index, (int)selected.GetValue(menu));
-    }
-
     void SelectEntry(MenuScreen menu, string text)
     {
-        Select(menu, GameFixture.Entries(menu).ToList().FindIndex(e => e.Text.Contains(text)));
-    }
-
-    /// <summary>
-    /// Main menu, Play, the island, as the player goes, with the pad plugged in. afterChoice runs
-    /// once the island is chosen and initialised, before its screen loads.
-    /// </summary>
-    GameplayScreen OpenIsland(char levelInternal, Action afterChoice = null)
-    {
-        if (!GamePad.GetState(PlayerIndex.One).IsConnected)
-        {
-            VirtualPad.Attach();
-            // Game.Run's loop would take SDL's device-added event and open the pad for GamePad;
-            // RunOneFrame pumps no events, so it is done here as that loop does it.
-            typeof(Joystick).GetMethod("AddDevices", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            Assert.True(GamePad.GetState(PlayerIndex.One).IsConnected);
-        }
-        ToMainMenu();
-        game.Press(Keys.Enter);
-        LevelsMenuScreen islands = game.WaitFor<LevelsMenuScreen>();
-        Select(islands, GameFixture.Entries(islands).ToList().FindIndex(e => e.levelInternal == levelInternal));
-        game.Press(Keys.Enter);
-        if (afterChoice != null)
-            afterChoice();
-        return game.WaitFor<GameplayScreen>();
+        game.Select(menu, GameFixture.Entries(menu).ToList().FindIndex(e => e.Text.Contains(text)));
     }
 
     /// <summary>
@@ -134,7 +90,7 @@ public class TutorialTests
     {
         try
         {
-            GameplayScreen play = OpenIsland('a');
+            GameplayScreen play = game.OpenIsland('a');
             game.Press(Buttons.Start);
             for (int i = 0; i < 200 && play.gameLogic.enemies.Count == 0; i++)
                 game.Frames(1);
@@ -194,7 +150,7 @@ public class TutorialTests
     {
         try
         {
-            GameplayScreen play = OpenIsland('d');
+            GameplayScreen play = game.OpenIsland('d');
             TutorialMessageBoxScreen welcome = game.WaitFor<TutorialMessageBoxScreen>(180);
             // The controls are off while the tutorial talks.
             ProcessInputTutorial input = Assert.IsType<ProcessInputTutorial>(play.processInput);
@@ -238,7 +194,7 @@ public class TutorialTests
         {
             // The first take: a standard base and a gun on it at the cursor, the gun upgraded,
             // each step written as it is done.
-            GameplayScreen play = OpenIsland('a');
+            GameplayScreen play = game.OpenIsland('a');
             ScriptFileManager.Record("take");
             GridCoord square = GameplayScreen.playerGridPosition;
 
@@ -272,7 +228,7 @@ public class TutorialTests
             StaticHub.tutorialScriptRecordingIsOn = false;
 
             // Played back on the same island, chosen afresh: the island is rebuilt as recorded.
-            play = OpenIsland('a', () => ScriptFileManager.Playback("take", null));
+            play = game.OpenIsland('a', () => ScriptFileManager.Playback("take", null));
             Gun replayed = null;
             for (int i = 0; i < 120 && (replayed == null || replayed.experienceLevel == 0); i++)
             {
