@@ -3,17 +3,16 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using HornSwaggerRTS;
-using HornSwaggerRTS.Controller;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 /// <summary>
 /// Issue 6: an island played to its end. Start and the waves, bullets, kills, lives, treasures,
-/// winning and losing, played on Twin Coves (Level_a, whose first wave passes the cursor's start
-/// square) and, for its buried treasure, Level_i. During play the game reads only the controller
-/// and pauses without one, so the controller stand-in's virtual pad is plugged in; presses are
-/// handed to the screen on top.
+/// winning and losing, played on Squared Island (Level_a, whose first wave passes the cursor's
+/// start square) and, for its buried treasure, Pirate Island (Level_i). During play the game
+/// reads only the controller and pauses without one, so GameFixture.OpenIsland plugs in the
+/// controller stand-in's virtual pad; presses are handed to the screen on top.
 /// </summary>
 [Collection("game")]
 public class PlayTests
@@ -33,64 +32,11 @@ public class PlayTests
     }
 
     /// <summary>
-    /// To the main menu from wherever the game is; an island another test left open is closed
-    /// with the flags the pause menu's Quit Island clears.
-    /// </summary>
-    void ToMainMenu()
-    {
-        if (game.ScreenManager.GetScreens().Any(s => s is GameplayScreen))
-        {
-            InputState.GameplayScreenActive = false;
-            GameplayScreen.GameStarted = false;
-            GameplayScreen.GamePaused = false;
-            LoadingScreen.Load(game.ScreenManager, false, new BackgroundScreen(), new MainMenuScreen());
-        }
-        for (int i = 0; i < 900 && !(game.Top is MainMenuScreen); i++)
-        {
-            if (game.Top is SplashScreenAlvevan || game.Top is SplashScreenFreak)
-                game.Press(Buttons.A);
-            else
-                game.Frames(1);
-        }
-        game.WaitFor<MainMenuScreen>();
-    }
-
-    void Select(MenuScreen menu, int index)
-    {
-        FieldInfo selected = typeof(MenuScreen).GetField("selectedEntry", BindingFlags.NonPublic | BindingFlags.Instance);
-        for (int i = 0; i < 20 && (int)selected.GetValue(menu) != index; i++)
-            game.Press(Keys.Down);
-        Assert.Equal(index, (int)selected.GetValue(menu));
-    }
-
-    /// <summary>
-    /// Main menu, Play, the island, as the player goes, with the pad plugged in.
-    /// </summary>
-    GameplayScreen OpenIsland(char levelInternal)
-    {
-        if (!Microsoft.Xna.Framework.Input.GamePad.GetState(PlayerIndex.One).IsConnected)
-        {
-            VirtualPad.Attach();
-            // Game.Run's loop would take SDL's device-added event and open the pad for GamePad;
-            // RunOneFrame pumps no events, so it is done here as that loop does it.
-            typeof(Joystick).GetMethod("AddDevices", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            Assert.True(Microsoft.Xna.Framework.Input.GamePad.GetState(PlayerIndex.One).IsConnected);
-        }
-        ToMainMenu();
-        Select((MenuScreen)game.Top, 0);
-        game.Press(Keys.Enter);
-        LevelsMenuScreen islands = game.WaitFor<LevelsMenuScreen>();
-        Select(islands, GameFixture.Entries(islands).ToList().FindIndex(e => e.levelInternal == levelInternal));
-        game.Press(Keys.Enter);
-        return game.WaitFor<GameplayScreen>();
-    }
-
-    /// <summary>
     /// Start, and the frames until the single press takes effect.
     /// </summary>
     GameplayScreen StartIsland(char levelInternal)
     {
-        GameplayScreen play = OpenIsland(levelInternal);
+        GameplayScreen play = game.OpenIsland(levelInternal);
         game.Press(Buttons.Start);
         for (int i = 0; i < 60 && !GameplayScreen.GameStarted; i++)
             game.Frames(1);
@@ -113,7 +59,7 @@ public class PlayTests
         {
             game.Press(Buttons.Back);
             MenuScreen pause = game.WaitFor<PauseMenuScreen>();
-            Select(pause, GameFixture.Entries(pause).ToList().FindIndex(e => e.Text.Contains("Quit")));
+            game.Select(pause, GameFixture.Entries(pause).ToList().FindIndex(e => e.Text.Contains("Quit")));
             game.Press(Keys.Enter);
             game.WaitFor<MessageBoxScreen>();
             game.Press(Keys.Enter);
@@ -197,7 +143,7 @@ public class PlayTests
     {
         try
         {
-            GameplayScreen play = OpenIsland('a');
+            GameplayScreen play = game.OpenIsland('a');
             Assert.False(GameplayScreen.GameStarted);
             Assert.Empty(play.gameLogic.enemies);
             // The pools are stocked with the island's numbers.
@@ -257,9 +203,12 @@ public class PlayTests
             Gun gun = Build<Gun>(play, ScreenButtonsID.Gun);
 
             // An enemy on one of the first wave's routes, on the square nearest the gun, one hit
-            // from death; the gun aims at the weakest.
+            // from death; the gun aims at the weakest, and the wave's first group is sunk so that
+            // nothing else is in its reach.
             gun.targetMode = TargetMode.enemy_least_health;
             FirstEnemy(logic);
+            foreach (Enemy other in logic.enemies.Cast<Enemy>().ToList())
+                other.DieTreasure();
             GridCoord nearGun = Routes(logic).OrderBy(w => Vector2.Distance(w.ToPixels_Center_18Pixel(), gun.actorPositionCenter)).First();
             Enemy enemy = Drop(logic, nearGun);
             enemy.ReceiveDamage(gun, enemy.actorAttr.actorStartHealth - 1);
@@ -612,7 +561,7 @@ public class PlayTests
     }
 
     /// <summary>
-    /// Runs body with a stored score for Twin Coves that no new score beats, so a win there saves
+    /// Runs body with a stored score for Squared Island that no new score beats, so a win there saves
     /// nothing, and puts the progress back afterwards.
     /// </summary>
     void Score_Untouched(Action body)
