@@ -29,16 +29,7 @@ public class IslandTests
     GameplayScreen EnterIsland(int number)
     {
         InputState.GameplayScreenActive = false;
-        if (game.ScreenManager.GetScreens().Any(s => s is GameplayScreen))
-            LoadingScreen.Load(game.ScreenManager, false, new BackgroundScreen(), new MainMenuScreen());
-        for (int i = 0; i < 900 && !(game.Top is MainMenuScreen); i++)
-        {
-            if (game.Top is SplashScreenAlvevan || game.Top is SplashScreenFreak)
-                game.Press(Buttons.A);
-            else
-                game.Frames(1);
-        }
-        game.WaitFor<MainMenuScreen>();
+        game.Select(game.ToMainMenu(), 0);
         game.Press(Keys.Enter);
         LevelsMenuScreen islands = game.WaitFor<LevelsMenuScreen>();
 
