@@ -24,21 +24,6 @@ public class EnemyAndTurretTests
     }
 
     /// <summary>
-    /// Main menu, Play, the island Level_a, as the player goes; then Start, and the frames until
-    /// the single press takes effect.
-    /// </summary>
-    GameplayScreen StartTwinCoves()
-    {
-        GameplayScreen play = game.OpenIsland('a');
-
-        game.Press(Buttons.Start);
-        for (int i = 0; i < 120 && !GameplayScreen.GameStarted; i++)
-            game.Frames(1);
-        Assert.True(GameplayScreen.GameStarted);
-        return play;
-    }
-
-    /// <summary>
     /// Drops one enemy as the wave manager's dropper does, at the current wave's first start and
     /// home, and returns it.
     /// </summary>
@@ -48,24 +33,6 @@ public class EnemyAndTurretTests
         GameplayScreen.currentLevel.gridHome = GameplayScreen.currentLevel.randomHomeGridCoordForEachWaveEnemy[WaveManager.WaveCounter][0];
         Assert.True(logic.waveManager.DropEnemy(kind));
         return logic.waveManager.WaveEnemy;
-    }
-
-    /// <summary>
-    /// Back, Quit Island, OK, and from the islands menu back to the main menu (from the island
-    /// only: a test that failed elsewhere leaves the screens as they are).
-    /// </summary>
-    void QuitIsland()
-    {
-        if (!(game.Top is GameplayScreen))
-            return;
-        game.Press(Buttons.Back);
-        game.Select(game.WaitFor<PauseMenuScreen>(), 2);
-        game.Press(Keys.Enter);
-        game.WaitFor<MessageBoxScreen>();
-        game.Press(Keys.Enter);
-        game.WaitFor<LevelsMenuScreen>();
-        game.Press(Keys.Escape);
-        game.WaitFor<MainMenuScreen>();
     }
 
     /// <summary>
@@ -88,7 +55,7 @@ public class EnemyAndTurretTests
     {
         try
         {
-            GameplayScreen play = StartTwinCoves();
+            GameplayScreen play = game.StartIsland('a');
             GameLogic logic = play.gameLogic;
             Gun gun = Build<Gun>(play, ScreenButtonsID.Gun);
             var kinds = new[] { (ActorTypeID.Enemy7, typeof(StandardEnemy)), (ActorTypeID.Enemy8, typeof(DoubleHitEnemy)),
@@ -115,7 +82,7 @@ public class EnemyAndTurretTests
         }
         finally
         {
-            QuitIsland();
+            game.LeaveIsland();
         }
     }
 
@@ -124,7 +91,7 @@ public class EnemyAndTurretTests
     {
         try
         {
-            GameplayScreen play = StartTwinCoves();
+            GameplayScreen play = game.StartIsland('a');
             GameLogic logic = play.gameLogic;
             int money = logic.bank.Money;
             FuttockShroud shroud = Build<FuttockShroud>(play, ScreenButtonsID.FuttockShroud);
@@ -167,7 +134,7 @@ public class EnemyAndTurretTests
         }
         finally
         {
-            QuitIsland();
+            game.LeaveIsland();
         }
     }
 
@@ -189,7 +156,7 @@ public class EnemyAndTurretTests
     {
         try
         {
-            GameplayScreen play = StartTwinCoves();
+            GameplayScreen play = game.StartIsland('a');
             GameLogic logic = play.gameLogic;
             Gun gun = Build<Gun>(play, ScreenButtonsID.Gun);
 
@@ -236,7 +203,7 @@ public class EnemyAndTurretTests
         }
         finally
         {
-            QuitIsland();
+            game.LeaveIsland();
         }
     }
 }

@@ -127,6 +127,47 @@ public sealed class GameFixture : IDisposable
         return WaitFor<GameplayScreen>();
     }
 
+    /// <summary>
+    /// Start, and the frames until the single press takes effect.
+    /// </summary>
+    internal GameplayScreen StartIsland(char levelInternal)
+    {
+        GameplayScreen play = OpenIsland(levelInternal);
+        Press(Buttons.Start);
+        for (int i = 0; i < 60 && !GameplayScreen.GameStarted; i++)
+            Frames(1);
+        Assert.True(GameplayScreen.GameStarted);
+        return play;
+    }
+
+    /// <summary>
+    /// Back, Quit Island, OK (or A on a fail or complete screen), and from the islands menu back
+    /// to the main menu. Does nothing elsewhere.
+    /// </summary>
+    internal void LeaveIsland()
+    {
+        if (Top is LevelFailedScreen || Top is LevelCompleteScreen)
+        {
+            Press(Keys.Enter);
+            WaitFor<LevelsMenuScreen>();
+        }
+        else if (Top is GameplayScreen)
+        {
+            Press(Buttons.Back);
+            MenuScreen pause = WaitFor<PauseMenuScreen>();
+            Select(pause, Entries(pause).ToList().FindIndex(e => e.Text.Contains("Quit")));
+            Press(Keys.Enter);
+            WaitFor<MessageBoxScreen>();
+            Press(Keys.Enter);
+            WaitFor<LevelsMenuScreen>();
+        }
+        if (Top is LevelsMenuScreen)
+        {
+            Press(Keys.Escape);
+            WaitFor<MainMenuScreen>();
+        }
+    }
+
     public void Press(Keys key)
     {
         InputState input = new InputState(ScreenManager);

@@ -32,47 +32,6 @@ public class PlayTests
     }
 
     /// <summary>
-    /// Start, and the frames until the single press takes effect.
-    /// </summary>
-    GameplayScreen StartIsland(char levelInternal)
-    {
-        GameplayScreen play = game.OpenIsland(levelInternal);
-        game.Press(Buttons.Start);
-        for (int i = 0; i < 60 && !GameplayScreen.GameStarted; i++)
-            game.Frames(1);
-        Assert.True(GameplayScreen.GameStarted);
-        return play;
-    }
-
-    /// <summary>
-    /// Back, Quit Island, OK (or A on a fail or complete screen), and from the islands menu back
-    /// to the main menu. Does nothing elsewhere.
-    /// </summary>
-    void LeaveIsland()
-    {
-        if (game.Top is LevelFailedScreen || game.Top is LevelCompleteScreen)
-        {
-            game.Press(Keys.Enter);
-            game.WaitFor<LevelsMenuScreen>();
-        }
-        else if (game.Top is GameplayScreen)
-        {
-            game.Press(Buttons.Back);
-            MenuScreen pause = game.WaitFor<PauseMenuScreen>();
-            game.Select(pause, GameFixture.Entries(pause).ToList().FindIndex(e => e.Text.Contains("Quit")));
-            game.Press(Keys.Enter);
-            game.WaitFor<MessageBoxScreen>();
-            game.Press(Keys.Enter);
-            game.WaitFor<LevelsMenuScreen>();
-        }
-        if (game.Top is LevelsMenuScreen)
-        {
-            game.Press(Keys.Escape);
-            game.WaitFor<MainMenuScreen>();
-        }
-    }
-
-    /// <summary>
     /// Drops one enemy of the current wave's kind as the wave manager's dropper does, from start
     /// to the current wave's first home.
     /// </summary>
@@ -162,7 +121,7 @@ public class PlayTests
         }
         finally
         {
-            LeaveIsland();
+            game.LeaveIsland();
         }
     }
 
@@ -171,7 +130,7 @@ public class PlayTests
     {
         try
         {
-            GameplayScreen play = StartIsland('a');
+            GameplayScreen play = game.StartIsland('a');
             GameLogic logic = play.gameLogic;
             WaveAttribute wave = GameplayScreen.currentLevel.waveAttrs[0];
 
@@ -189,7 +148,7 @@ public class PlayTests
         }
         finally
         {
-            LeaveIsland();
+            game.LeaveIsland();
         }
     }
 
@@ -198,7 +157,7 @@ public class PlayTests
     {
         try
         {
-            GameplayScreen play = StartIsland('a');
+            GameplayScreen play = game.StartIsland('a');
             GameLogic logic = play.gameLogic;
             Gun gun = Build<Gun>(play, ScreenButtonsID.Gun);
 
@@ -228,7 +187,7 @@ public class PlayTests
         }
         finally
         {
-            LeaveIsland();
+            game.LeaveIsland();
         }
     }
 
@@ -237,7 +196,7 @@ public class PlayTests
     {
         try
         {
-            GameplayScreen play = StartIsland('a');
+            GameplayScreen play = game.StartIsland('a');
             GameLogic logic = play.gameLogic;
             Enemy walker = FirstEnemy(logic);
             Enemy enemy = Drop(logic, walker.wayPoints[walker.wayPoints.Count - 2]);
@@ -253,7 +212,7 @@ public class PlayTests
         }
         finally
         {
-            LeaveIsland();
+            game.LeaveIsland();
         }
     }
 
@@ -263,7 +222,7 @@ public class PlayTests
         try
         {
             // Level_i's first treasure is a Jolly Roger and 50 gold.
-            GameplayScreen play = StartIsland('i');
+            GameplayScreen play = game.StartIsland('i');
             GameLogic logic = play.gameLogic;
             Treasure treasure = GameplayScreen.currentLevel.treasures.First();
             Assert.Equal(TreasureType.JollyRogerAndMoney, treasure.treasureType);
@@ -280,7 +239,7 @@ public class PlayTests
         }
         finally
         {
-            LeaveIsland();
+            game.LeaveIsland();
         }
     }
 
@@ -292,7 +251,7 @@ public class PlayTests
         int[] scores = (int[])data.Score.Clone();
         try
         {
-            GameplayScreen play = StartIsland('a');
+            GameplayScreen play = game.StartIsland('a');
             GameLogic logic = play.gameLogic;
             Gun gun = Build<Gun>(play, ScreenButtonsID.Gun);
 
@@ -335,7 +294,7 @@ public class PlayTests
         }
         finally
         {
-            LeaveIsland();
+            game.LeaveIsland();
             status.CopyTo(data.Status, 0);
             scores.CopyTo(data.Score, 0);
             typeof(GameFileManager).GetMethod("SaveHighScores", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Files, null);
@@ -348,7 +307,7 @@ public class PlayTests
         LevelPlayStatus[] status = (LevelPlayStatus[])Files.HighScoreData.Status.Clone();
         try
         {
-            GameplayScreen play = StartIsland('a');
+            GameplayScreen play = game.StartIsland('a');
             GameLogic logic = play.gameLogic;
             logic.bank.AdjustLives(-logic.bank.Lives);
             Enemy walker = FirstEnemy(logic);
@@ -377,7 +336,7 @@ public class PlayTests
         }
         finally
         {
-            LeaveIsland();
+            game.LeaveIsland();
         }
     }
 
@@ -390,7 +349,7 @@ public class PlayTests
     {
         try
         {
-            GameplayScreen play = StartIsland('a');
+            GameplayScreen play = game.StartIsland('a');
             GameLogic logic = play.gameLogic;
             WaveManager waves = logic.waveManager;
             WaveAttribute wave = GameplayScreen.currentLevel.waveAttrs[0];
@@ -431,7 +390,7 @@ public class PlayTests
         }
         finally
         {
-            LeaveIsland();
+            game.LeaveIsland();
         }
     }
 
@@ -440,7 +399,7 @@ public class PlayTests
     {
         try
         {
-            GameplayScreen play = StartIsland('a');
+            GameplayScreen play = game.StartIsland('a');
             GameLogic logic = play.gameLogic;
             Gun gun = Build<Gun>(play, ScreenButtonsID.Gun);
             Enemy enemy = FirstEnemy(logic);
@@ -467,7 +426,7 @@ public class PlayTests
         }
         finally
         {
-            LeaveIsland();
+            game.LeaveIsland();
         }
     }
 
@@ -476,7 +435,7 @@ public class PlayTests
     {
         try
         {
-            GameplayScreen play = StartIsland('a');
+            GameplayScreen play = game.StartIsland('a');
             GameLogic logic = play.gameLogic;
             GridCoord square = new GridCoord(20, 20);
             Func<TreasureType, int, Treasure> treasure = (type, amount) =>
@@ -513,7 +472,7 @@ public class PlayTests
         }
         finally
         {
-            LeaveIsland();
+            game.LeaveIsland();
         }
     }
 
@@ -522,7 +481,7 @@ public class PlayTests
     {
         try
         {
-            GameplayScreen play = StartIsland('a');
+            GameplayScreen play = game.StartIsland('a');
             GameLogic logic = play.gameLogic;
             WaveManager waves = logic.waveManager;
             FirstEnemy(logic);
@@ -556,7 +515,7 @@ public class PlayTests
         }
         finally
         {
-            LeaveIsland();
+            game.LeaveIsland();
         }
     }
 
