@@ -34,7 +34,7 @@ namespace HornSwaggerRTS
             positionTopMenuItem = new Vector2(600, 620);
         }
 
-        protected override void OnCancel()  // overrides an event handler in menuscreen
+        protected override void OnCancel()  // overrides MenuScreen.OnCancel(), which the event handler overload calls
         {
             // return to gameplay screen pause (cancel from this menu)
             if (isOnTopOfPauseScreen)

@@ -67,6 +67,7 @@ namespace HornSwaggerRTS
         // find current enemies within cutlass radar logic
         public override void Update(float elapsedTime)
         {
+            BaseDropTimer -= elapsedTime; // the quick-sell window, which Building.Update would count down
             // Counts down to zero and never goes negative, so the animation maths below stays
             // within one fire period.
             timeToNextFire = MathHelper.Max(timeToNextFire - elapsedTime, 0.0f);

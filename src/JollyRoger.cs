@@ -74,10 +74,11 @@ namespace HornSwaggerRTS
         }
 
         /// <summary>
-        /// Left empty so the base turret update logic does not run for this tower.
+        /// Only counts down the quick-sell window, so the base turret update logic does not run for this tower.
         /// </summary>
         public override void Update(float elapsedTime)
         {
+            BaseDropTimer -= elapsedTime;
         }
 
         public override void Draw(float elapsedTime, SpriteBatch spriteBatch, SpriteFont spriteFont)

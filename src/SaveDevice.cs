@@ -39,11 +39,6 @@ namespace HornSwaggerRTS
         /// </summary>
         private volatile IAsyncResult selectorResult;
 
-        /// <summary>
-        /// Set by a Force response: the selector comes back until a device is chosen.
-        /// </summary>
-        private bool forceSelection;
-
         #endregion
 
         #region Events
@@ -171,15 +166,9 @@ namespace HornSwaggerRTS
             if (device != null && device.IsConnected)
             {
                 storageDevice = device;
-                forceSelection = false;
 
                 if (DeviceSelected != null)
                     DeviceSelected(this, EventArgs.Empty);
-            }
-            else if (forceSelection)
-            {
-                // The player has to choose; show the selector again without asking anyone.
-                promptRequested = true;
             }
             else
             {
@@ -196,11 +185,6 @@ namespace HornSwaggerRTS
             switch (response)
             {
                 case SaveDeviceEventResponse.Prompt:
-                    promptRequested = true;
-                    break;
-
-                case SaveDeviceEventResponse.Force:
-                    forceSelection = true;
                     promptRequested = true;
                     break;
 

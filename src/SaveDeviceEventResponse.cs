@@ -16,12 +16,6 @@ namespace HornSwaggerRTS
         /// Show the selector again. If that is cancelled too, the listeners are asked
         /// again.
         /// </summary>
-        Prompt,
-
-        /// <summary>
-        /// Show the selector again, and keep showing it until a device is chosen; the
-        /// listeners are not asked again in between.
-        /// </summary>
-        Force
+        Prompt
     }
 }

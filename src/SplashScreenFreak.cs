@@ -11,8 +11,8 @@ namespace HornSwaggerRTS
 {
     /// <summary>
     /// Our second splash screen, which follows SplashScreenAlvevan and leads to the title menu.
-    /// The content holds no logo for it (Textures//Splashes has only alvevan), so it shows the
-    /// game's title in the menu title font and colour in the logo's place.
+    /// The content holds no logo for it (Textures//Splashes has only alvevan), so the blank
+    /// placeholder texture stands in the logo's place, where the first splash screen draws its logo.
     /// </summary>
 
     #region SplashScreenFreak
@@ -20,11 +20,7 @@ namespace HornSwaggerRTS
     {
         //defines
         Rectangle fullscreen = new Rectangle(0, 0, 1280, 720);
-        Vector2 screenCentre = new Vector2(640, 360);
-        /// <summary>
-        /// The same words MainMenuScreen gives as its title.
-        /// </summary>
-        string splashTitle = "Horn Swaggle Islands";
+        Rectangle logoRect = new Rectangle(160, 90, 960, 540);
 
         //vars
         bool askingToSkip;
@@ -87,23 +83,17 @@ namespace HornSwaggerRTS
         public override void Draw(GameTime gameTime)
         {
             SpriteBatch spriteBatch = ScreenManager.spriteBatch;
-            SpriteFont spriteFont = ScreenManager.spriteFont;
 
-            // TransitionAlpha is used as the grey level for the tint, so the title fades in and out
+            // TransitionAlpha is used as the grey level for the tint, so the logo fades in and out
             // from black rather than through transparency, like the first logo.
             byte fade = TransitionAlpha;
-            Color titleColour = Color.Lerp(Color.Black, DashboardMenu.titleColor, fade / 255f);
-
-            // Origin at half the measured size keeps the title centred on the screen at any scale.
-            Vector2 titleOrigin = spriteFont.MeasureString(splashTitle) / 2;
 
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
             // Fills the whole screen with black first, so nothing left over from earlier frames
-            // shows around the title.
+            // shows around the logo.
             spriteBatch.Draw(TextureManager.GetTexture(TextureID.blank), fullscreen, Color.Black);//background (cleanup)
 
-            spriteBatch.DrawString(spriteFont, splashTitle, screenCentre, titleColour, 0,
-                titleOrigin, DashboardMenu.titleScale, SpriteEffects.None, 0);
+            spriteBatch.Draw(TextureManager.GetTexture(TextureID.blank), logoRect, new Color(fade, fade, fade));
             spriteBatch.End();
         }
     }

@@ -6,7 +6,7 @@
 // controller button markers and colour codes:
 //   [A] [B] [X] [Y] [START]   are drawn as the button icons of the skin card,
 //                             for example "[A] OK    [B] Cancel".
-//   ~7words~                  draws "words" in colour 7 of the table below and
+//   ~7words~                  draws "words" in colour 7 (see CodeColour) and
 //                             then goes back to the text colour. A '~' that is
 //                             not followed by a digit uses colour 7.
 // Markers that have no icon, such as [LTHUMB], [BACK] or [DPAD], stay as text.
@@ -49,25 +49,6 @@ namespace HornSwaggerRTS
             ChildTextureID.X_Button,
             ChildTextureID.Y_Button,
             ChildTextureID.Start_Button,
-        };
-
-        /// <summary>
-        /// Colours for the codes ~0 to ~9. The tutorial texts use ~3 for the green start flag, ~4
-        /// for the red home flag and the treasure X, and ~7 for the words that matter, which are
-        /// shown in the popup title colour.
-        /// </summary>
-        static readonly Color[] codeColours =
-        {
-            Dashboard.ColorHornSwaggle_White,   // 0
-            Dashboard.ColorHornSwaggle_Pink,    // 1
-            Color.LightBlue,                    // 2
-            Color.LimeGreen,                    // 3
-            Color.Red,                          // 4
-            Color.Orange,                       // 5
-            Color.Beige,                        // 6
-            Dashboard.ColorHornSwaggle_DarkRed, // 7
-            Color.Gray,                         // 8
-            Color.Black,                        // 9
         };
 
         /// <summary>
@@ -236,11 +217,13 @@ namespace HornSwaggerRTS
         }
 
         /// <summary>
-        /// The colour of code 0 to 9 at the given alpha.
+        /// The colour of a code at the given alpha. The texts use ~3 for the green start flag, ~4
+        /// for the red home flag and the treasure X, and ~7 for the words that matter, which are
+        /// shown in the popup title colour; no other code is used.
         /// </summary>
         static Color CodeColour(int code, byte alpha)
         {
-            Color colour = codeColours[code];
+            Color colour = code == 3 ? Color.LimeGreen : code == 4 ? Color.Red : Dashboard.ColorHornSwaggle_DarkRed;
             colour.A = alpha;
             return colour;
         }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using HornSwaggerRTS;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
@@ -269,6 +270,27 @@ public class IslandTests
         Assert.Equal(' ', Square(20, 20));
         Assert.Equal(' ', Square(21, 20));
         Assert.Equal('B', Square(23, 20));
+    }
+
+    [Fact]
+    public void ACutlassSoldAfterTheQuickSellWindowUsesASellAndIsRefusedWithNoneLeft()
+    {
+        GameplayScreen island = EnterIsland(3);
+        island.gameLogic.bank.AdjustMoneyAbsolute(1000);
+        island.GoToScreenButton(ScreenButtonsID.Cutlass);
+        Cursor(island, 20, 13);
+        Press(island, Buttons.A);
+        Cursor(island, 24, 13);
+        Press(island, Buttons.A);
+        Assert.Equal(2, island.gameLogic.turrets.OfType<Cutlass>().Count());
+        typeof(GameplayScreen).GetField("sellsLeft", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(island, 1);
+        game.Frames(Dashboard.TimerForBasePickup * 60 + 30);
+
+        Press(island, Buttons.B);
+        Assert.Single(island.gameLogic.turrets);
+        Cursor(island, 20, 13);
+        Press(island, Buttons.B);
+        Assert.Single(island.gameLogic.turrets);
     }
 
     [Fact]

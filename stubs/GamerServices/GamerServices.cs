@@ -4,8 +4,7 @@
 // Stands in for XNA 3.1's Microsoft.Xna.Framework.GamerServices, which MonoGame
 // does not have. Xbox LIVE sign-in and the marketplace are NOT rebuilt: nobody is
 // ever signed in, and the marketplace and sign-in panes show nothing. The game
-// stays an unpaid trial (Guide.IsTrialMode is true); only a test's own call to the
-// Guide.SimulateTrialMode setter changes that. The storage device selector has a
+// stays an unpaid trial (Guide.IsTrialMode is always true). The storage device selector has a
 // single device to offer (the folder the Storage stand-in keeps containers in), so
 // it picks that device at once and calls back.
 //-----------------------------------------------------------------------------
@@ -23,26 +22,13 @@ namespace Microsoft.Xna.Framework.GamerServices
     /// </summary>
     public static class Guide
     {
-        // Trial until a test says otherwise; there is no purchase to end it.
-        static bool simulateTrialMode = true;
-
         /// <summary>
         /// True while the game is the unpaid trial. Nothing in the game can buy the full
-        /// version here, so this only changes through SimulateTrialMode.
+        /// version here, so it always is.
         /// </summary>
         public static bool IsTrialMode
         {
-            get { return simulateTrialMode; }
-        }
-
-        /// <summary>
-        /// The switch a test uses to run the game as trial (true, the default) or as
-        /// the full version (false).
-        /// </summary>
-        public static bool SimulateTrialMode
-        {
-            get { return simulateTrialMode; }
-            set { simulateTrialMode = value; }
+            get { return true; }
         }
 
         /// <summary>
