@@ -808,9 +808,9 @@ namespace HornSwaggerRTS
         public void DropTurretAndBase(ActorTypeID actorTypeID)
         {
             Turret turret = CreateTurret(actorTypeID);
-            if (turret != null)
+            if (turret != null && PlaceTurret(turret, true))
             {
-                PlaceTurret(turret, true);
+                if (StaticHub.tutorialScriptRecordingIsOn) ScriptFileManager.WriteStep_Drop(playerGridPosition, actorTypeID.ToString());
             }
         }
 
@@ -884,6 +884,7 @@ namespace HornSwaggerRTS
                 }
             }
             SoundManager.PlaySound(SoundID.build_01);
+            if (StaticHub.tutorialScriptRecordingIsOn) ScriptFileManager.WriteStep_Drop(playerGridPosition, (edgeSize == 1 ? ActorTypeID.baseTowerS : ActorTypeID.baseTowerL).ToString());
         }
 
         /// <summary>
@@ -1148,6 +1149,7 @@ namespace HornSwaggerRTS
             {
                 TabPenTurrets.PickUpStack.Pop();
                 turret.sentToPen = false;
+                if (StaticHub.tutorialScriptRecordingIsOn) ScriptFileManager.WriteStep_Drop(playerGridPosition, ActorTypeID.penTurret.ToString());
             }
         }
 
@@ -1237,6 +1239,7 @@ namespace HornSwaggerRTS
             gameLogic.bank.AdjustMoney(-cost);
             currSelTurret.UpgradeTurret(currSelTurret.nextUpgradeLevel);
             EffectsManager.CreateEffect_Generic(currSelTurret.actorGridPosition, "UPGRADED TO LEVEL " + currSelTurret.upgradeLevel, Color.Gold, SoundID.build_01);
+            if (StaticHub.tutorialScriptRecordingIsOn) ScriptFileManager.WriteStep_Upgrade(currSelTurret.actorGridPosition);
         }
 
         #endregion

@@ -192,32 +192,32 @@ public class TutorialTests
         string container = Path.Combine(game.SaveDir, StaticHub.containerName);
         try
         {
-            // The first take: a standard base and a gun on it at the cursor, the gun upgraded,
-            // each step written as it is done.
+            // The first take, played with the pad only: a standard base, a gun refused for want of
+            // gold, the gun built on the base, and the gun upgraded with X.
             GameplayScreen play = game.OpenIsland('a');
             ScriptFileManager.Record("take");
             GridCoord square = GameplayScreen.playerGridPosition;
+            string at = "movecurabs " + square.X + " " + square.Y;
 
             Choose(play, ScreenButtonsID.StandardTower);
             game.Press(Buttons.A);
-            ScriptFileManager.WriteStep_Drop(square, "baseTowerL");
             Choose(play, ScreenButtonsID.Gun);
+            int money = play.gameLogic.bank.Money;
+            play.gameLogic.bank.AdjustMoneyAbsolute(0);
             game.Press(Buttons.A);
-            ScriptFileManager.WriteStep_Drop(square, "gun");
+            Assert.Empty(play.gameLogic.turrets);
+            play.gameLogic.bank.AdjustMoneyAbsolute(money);
+            game.Press(Buttons.A);
             Gun built = Assert.Single(play.gameLogic.turrets.OfType<Gun>());
-            play.SelectActor();
-            play.UpgradeCurrentlySelectedTurretByOneLevel();
-            ScriptFileManager.WriteStep_Upgrade(square);
-            ScriptFileManager.WriteStep_AddExperience(square);
+            game.Press(Buttons.X);
+            game.Press(Buttons.X);
             Assert.Equal(1, built.upgradeLevel);
             int bases = play.gameLogic.baseTowers.Count;
             QuitIsland();
 
             string script = Path.Combine(container, "take.txt");
-            Assert.Equal(new[] { "movecurabs " + square.X + " " + square.Y, "drop baseTowerL", "deselectall",
-                                 "movecurabs " + square.X + " " + square.Y, "drop gun", "deselectall",
-                                 "movecurabs " + square.X + " " + square.Y, "select", "upgrade", "deselectall",
-                                 "movecurabs " + square.X + " " + square.Y, "select", "addexperience", "deselectall" },
+            Assert.Equal(new[] { at, "drop baseTowerL", "deselectall", at, "drop gun", "deselectall",
+                                 at, "select", "upgrade", "deselectall" },
                          File.ReadAllLines(script));
 
             // A second take starts from an empty file and keeps the first as a backup.
@@ -230,7 +230,7 @@ public class TutorialTests
             // Played back on the same island, chosen afresh: the island is rebuilt as recorded.
             play = game.OpenIsland('a', () => ScriptFileManager.Playback("take", null));
             Gun replayed = null;
-            for (int i = 0; i < 120 && (replayed == null || replayed.experienceLevel == 0); i++)
+            for (int i = 0; i < 120 && (replayed == null || replayed.upgradeLevel == 0); i++)
             {
                 game.Frames(1);
                 replayed = play.gameLogic.turrets.OfType<Gun>().SingleOrDefault();
@@ -238,7 +238,6 @@ public class TutorialTests
             Assert.NotNull(replayed);
             Assert.Equal(square, replayed.actorGridPosition);
             Assert.Equal(1, replayed.upgradeLevel);
-            Assert.Equal(1, replayed.experienceLevel);
             Assert.Equal(bases, play.gameLogic.baseTowers.Count);
         }
         finally
