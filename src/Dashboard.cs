@@ -848,6 +848,7 @@ namespace HornSwaggerRTS
             nextActorAttr.actorFireDamage[0] = 20;
             nextActorAttr.actorFireDamage[1] = 35;
             nextActorAttr.actorFireDamage[2] = 160;
+            nextActorAttr.actorFireDamage[3] = nextActorAttr.actorFireDamage[2];
             nextActorAttr.actorFireDamage[4] = 333;
             nextActorAttr.actorFireDamage[5] = 666;
 
