@@ -232,7 +232,7 @@ namespace HornSwaggerRTS
         {
             System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(HighScoreData));
             // Replaces the whole structure, including Count, with what was in the file. Array
-            // lengths come from the file and are not checked against numberOfLevels.
+            // lengths come from the file; LoadHighScores checks them against numberOfLevels.
             highScoreData = (HighScoreData)serializer.Deserialize((System.IO.Stream)reader.BaseStream);
         }
 
@@ -255,6 +255,15 @@ namespace HornSwaggerRTS
                 // Any exception from opening or parsing the file lands in the catch, and the
                 // stored file is then overwritten with defaults.
                 sharedSaveDevice.Load(highScoresFilename, AMethodThatNeedsAStreamReader);
+
+                if (highScoreData.Status == null || highScoreData.Status.Length < StaticHub.numberOfLevels ||
+                    highScoreData.PlayerName == null || highScoreData.PlayerName.Length < StaticHub.numberOfLevels ||
+                    highScoreData.Score == null || highScoreData.Score.Length < StaticHub.numberOfLevels ||
+                    highScoreData.CreateDate == null || highScoreData.CreateDate.Length < StaticHub.numberOfLevels)
+                {
+                    isLoadSuccessful = false;
+                    Logging.WriteLine("==> In GameFileManager.LoadHighScores, stored level count does not match, file is overwritten with default file");
+                }
             }
             catch               
             {
