@@ -483,13 +483,14 @@ namespace HornSwaggerRTS
             // The static copy is refreshed every frame, even when the method returns early.
             playerIndex = player;
 
-            // During gameplay only the active pad is polled, and the keyboard is not read at all,
-            // so keyboard checks see states frozen at the last menu frame.
+            // During gameplay only the active pad and the keyboard at the same index are polled.
             if (GameplayScreenActive)
             {
                 // The previous state must be copied before polling; otherwise IsNewButtonPress
                 // compares a state with itself and never fires.
                 LastGamePadStates[player] = CurrentGamePadStates[player];
+                LastKeyboardStates[player] = CurrentKeyboardStates[player];
+                CurrentKeyboardStates[player] = Keyboard.GetState((PlayerIndex)player);
 
                 // Independent axes dead zone applies a separate cut-off to each stick axis.
                 CurrentGamePadStates[player] = GamePad.GetState((PlayerIndex)player, GamePadDeadZone.IndependentAxes);
