@@ -123,7 +123,6 @@ namespace HornSwaggerRTS
             // This starts at 1 and is scaled by difficulty before being passed to TwoStartTwoHome.
             float healthScaler = 1;
             healthScaler = DifficultyAdjust_Reward(healthScaler);
-            money = DifficultyAdjust_Money(money);
 
             // For example, 40 waves gives the suffix " of 40".
             string suffix = " of " + totalNumberOfWaves.ToString();
