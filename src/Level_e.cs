@@ -119,7 +119,6 @@ namespace HornSwaggerRTS
 
             float rewardMul = 1.0f;
             rewardMul = DifficultyAdjust_Reward(rewardMul);
-            money = DifficultyAdjust_Money(money);         
             // This gives the suffix of each wave label, for example " of 44", giving "3 of 44".
             string waveNum = String.Concat(" of ", totalNumberOfWaves);
             int waveInt = 1;
