@@ -125,7 +125,6 @@ namespace HornSwaggerRTS
                     // OneStartOneHome.
                     multiplier=DifficultyAdjust_Reward(multiplier);
             
-                    money = DifficultyAdjust_Money(money);
                     
             // Suffix for the wave count, e.g. " of 44" when there are 44 waves.
             string atString= " of " + totalNumberOfWaves.ToString();
