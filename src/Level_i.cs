@@ -173,8 +173,6 @@ namespace HornSwaggerRTS
          // to int. For example, 50 with a factor of 1.0 gives 50.
          float encounterBossAdjust = 1.0f;
          encounterBossAdjust = DifficultyAdjust_Reward(encounterBossAdjust);
-         // Money passes through the difficulty adjustment a second time here.
-         money = DifficultyAdjust_Money(money);
 
          // Every numbered wave label ends with the total. For example, wave 3 of 44 shows "3 of
          // 44".
