@@ -67,19 +67,23 @@ namespace HornSwaggerRTS
              *  Select Turret on from grid position argument
              */
             
+            gameplayScreen.turretIsSelected = false;
             foreach (Turret item in gameplayScreen.gameLogic.turrets)
             {
                 // The first turret on the player's grid cell wins. If none matches, currSelTurret
-                // keeps its previous value, yet turretIsSelected is still set true below.
+                // keeps its previous value and turretIsSelected stays false.
                 if (item.actorGridPosition == GameplayScreen.playerGridPosition)
                 {
                     gameplayScreen.currSelTurret = item;
+                    gameplayScreen.turretIsSelected = true;
                     break;
                 }
             }
-            gameplayScreen.turretIsSelected = true;
-            gameplayScreen.currSelTurret.Select(gameplayScreen.turretIsSelected);
-            gameplayScreen.currSelTurret.ScopeColour = Dashboard.ScopeRed;
+            if (gameplayScreen.turretIsSelected)
+            {
+                gameplayScreen.currSelTurret.Select(gameplayScreen.turretIsSelected);
+                gameplayScreen.currSelTurret.ScopeColour = Dashboard.ScopeRed;
+            }
             
             // The base runs last, after the screen state above is already in place.
             base.doSelectThisButton();
