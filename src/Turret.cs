@@ -80,6 +80,9 @@ namespace HornSwaggerRTS
             // and pool reuse through TurretsReturnToPoolReset.
             BaseDropTimer = Dashboard.TimerForBasePickup;
 
+            accumulativeExperienceFactor -= 0.5f * experienceLevel;
+            accumulativeExperience = 0;
+            turretPowerFactor = 1.000f;
             experienceLevel = 0;
             nextExperienceLevel = 1;
             upgradeLevel = 0;
