@@ -586,20 +586,19 @@ namespace HornSwaggerRTS
                     break;
                 case ActorTypeID.gun:
                     gameLogic.gameplayScreen.ScreenButtons[5].doSelectThisButton();
-                    // The gun drop is skipped when the square under the current cursor, before
-                    // moving to coord, is not droppable, so the check reads the old position's
-                    // attributes.
+                    // The gun drop is skipped when the square at coord is not droppable, so the
+                    // cursor moves there first and the check reads that square's attributes.
+                    UpdateScriptedChangeInPosition(coord);
                     if (GameplayScreen.groupedSquareAttribute.isTurretDroppable)
                     {
-                        UpdateScriptedChangeInPosition(coord);
                         gameLogic.gameplayScreen.DropTurretOrBase(ActorTypeID.gun);
                     }
                     break;
                 case ActorTypeID.doubleGun:
                     gameLogic.gameplayScreen.ScreenButtons[5].doSelectThisButton();
+                    UpdateScriptedChangeInPosition(coord);
                     if (GameplayScreen.groupedSquareAttribute.isTurretDroppable)
                     {
-                        UpdateScriptedChangeInPosition(coord);
                         gameLogic.gameplayScreen.DropTurretOrBase(ActorTypeID.doubleGun);
                     }
                     break;
@@ -772,6 +771,7 @@ namespace HornSwaggerRTS
                     }
 
                     // Then turn each subcommand into a member of the ScriptStep just being built here and add it to ScriptBook
+                    if (x.Count == 0) continue;
                     string commandWord = x[0];
                     switch (commandWord)
                     {
