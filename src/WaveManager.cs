@@ -202,7 +202,8 @@ namespace HornSwaggerRTS
                     // The wave moves on when its duration has passed, even if enemies are still
                     // unspawned. StartNextWave does nothing on the last wave, so Dropper keeps
                     // running.
-                    if (waveElapsedTime < GameplayScreen.currentLevel.waveAttrs[WaveCounter].waveDuration)
+                    if (waveElapsedTime < GameplayScreen.currentLevel.waveAttrs[WaveCounter].waveDuration
+                        || WaveCounter >= GameplayScreen.currentLevel.waveCounterMaximum)
                         Dropper(elapsedTime);
                     else
                         StartNextWave();
