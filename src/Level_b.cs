@@ -49,8 +49,7 @@ namespace HornSwaggerRTS
         // the island.
         cursorStartPosition = new GridCoord(17, 17);
 
-        // Base amount before difficulty scaling; DifficultyAdjust_Money is applied to it here and
-        // again after base.Initialise, so the final value is scaled twice.
+        // Base amount before DifficultyAdjust_Money adds the difficulty bonus below.
         money = 250;
 
         startMessageCoord = new GridCoord(14, 10);
@@ -135,10 +134,6 @@ namespace HornSwaggerRTS
             // adjustment.
             float percentageReward = 1.0f;
             percentageReward = DifficultyAdjust_Reward(percentageReward);
- 
-            // Second scaling of money; removing either call changes the starting money on every
-            // difficulty other than a neutral one.
-            money = DifficultyAdjust_Money(money);
 
             // Suffix for the wave counter text, for 44 waves giving " of 44".
             string strWaveCounterMaximum = " of " + (totalNumberOfWaves).ToString();

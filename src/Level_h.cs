@@ -53,9 +53,6 @@ namespace HornSwaggerRTS
 
             startMessageCoord = new GridCoord(27, 31);
 
-            // Money goes through DifficultyAdjust_Money here and again after base.Initialise. If
-            // the adjustment is a scale factor, it is applied twice, so changing either call
-            // changes the final starting money.
             money = DifficultyAdjust_Money(money);
 
             // Shown after a failed attempt. Only two entries are set, and the second carries its
@@ -132,7 +129,6 @@ namespace HornSwaggerRTS
             int enemyHealth_ctr = 0;
             float rewardFactor = 1.0f;
             rewardFactor = DifficultyAdjust_Reward(rewardFactor);
-            money = DifficultyAdjust_Money(money);
 
             // Suffix for wave labels. With 44 waves it reads " of 44".
             string waveStringFromLtoH = " of " + totalNumberOfWaves;

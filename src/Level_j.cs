@@ -52,8 +52,7 @@ namespace HornSwaggerRTS
             // Grid coordinates are given as column then row.
             cursorStartPosition = new GridCoord(24, 18);
 
-            // Base money; it is difficulty-adjusted here and again after base.Initialise, so the
-            // adjustment is applied twice.
+            // Base money, before the difficulty adjustment below.
             money = 250;
 
 
@@ -151,7 +150,6 @@ namespace HornSwaggerRTS
 
 
             rewardModifier = this.DifficultyAdjust_Reward(rewardModifier);
-            this.money = this.DifficultyAdjust_Money(this.money);
 
             // Example: 44 waves gives " of 44".
             string totalNumberOfWavesString = " of " + totalNumberOfWaves;

@@ -39,8 +39,6 @@ namespace HornSwaggerRTS
 
             startMessageCoord = new GridCoord(12, 10);   // The top Left block of the board that we will use for the start message.
 
-            // DifficultyAdjust_Money is applied here and again further down, so any adjustment it
-            // makes is compounded.
             money = DifficultyAdjust_Money(money);
 
             clueOnFail[0] = "This island is a toughie isn't it?  Maybe";
@@ -118,8 +116,6 @@ namespace HornSwaggerRTS
 
             float rewardMultiplier = 1f;
             rewardMultiplier = DifficultyAdjust_Reward(rewardMultiplier);       // we will apply the reward muiltiplier to each enemy type
-
-            money = DifficultyAdjust_Money(money);                  // more money?
 
             // ENEMY HEALTH
             //  This level includes health attributes for nimare and normal, which face fewer towers + easy and hardxx (x represents the difficulty level)

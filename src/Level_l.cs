@@ -51,8 +51,6 @@ namespace HornSwaggerRTS
 
             startMessageCoord = new GridCoord(14, 8);   // The top Left block of the board that we will use for the start message.
 
-            // Money is passed through DifficultyAdjust_Money here and again further down, so
-            // whatever that adjustment does is applied twice to the 250 starting amount.
             money = DifficultyAdjust_Money(money);
 
             clueOnFail[0] = "Try to connect the boulder to make a ";
@@ -140,8 +138,6 @@ namespace HornSwaggerRTS
             // Begins at 1, so it only differs from 1 if the difficulty adjustment changes it.
             float rewardMultiplier = 1f;
             rewardMultiplier = DifficultyAdjust_Reward(rewardMultiplier);       // we will apply the reward muiltiplier to each enemy type
-
-            money = DifficultyAdjust_Money(money);                  // more money?
 
             // ENEMY HEALTH
             //  This level includes health attributes for nimare and normal, which face fewer turrets. 
