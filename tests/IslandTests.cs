@@ -102,6 +102,8 @@ public class IslandTests
             Assert.Equal(new[] { typeof(LoadingScreen), typeof(GameplayScreen) }, seenNow.Skip(seenNow.LastIndexOf(typeof(LevelsMenuScreen)) + 1));
             Assert.Equal(new[] { typeof(Level_a), typeof(Level_g), typeof(Level_i) }[number - 2], GameplayScreen.currentLevel.GetType());
             Assert.Equal(GameplayScreen.currentLevel.money, island.gameLogic.bank.Money);
+            // The island's gold and the difficulty's bonus, added once.
+            Assert.Equal(new[] { 230, 240, 250 }[number - 2] + GameplayScreen.currentLevel.DifficultyAdjust_Money(0), island.gameLogic.bank.Money);
             Assert.Equal(Dashboard.bankLives, island.gameLogic.bank.Lives);
             Assert.Equal(GameplayScreen.currentLevel.GentlemanHome.Count, island.gameLogic.gents.Count);
             Assert.All(island.gameLogic.gents.Cast<Gentleman>(), g => Assert.NotEmpty(g.wayPoints));
@@ -341,6 +343,23 @@ public class IslandTests
         Press(island, Buttons.X);
         Assert.Equal(1, gun.upgradeLevel);
         Assert.Equal(money - cost, island.gameLogic.bank.Money);
+
+        // A Crow's Nest hits at least as hard at every level it is bought up to.
+        island.gameLogic.bank.AdjustMoneyAbsolute(1000);
+        island.GoToScreenButton(ScreenButtonsID.CrowsNest);
+        Cursor(island, 24, 13);
+        Press(island, Buttons.A);
+        Turret nest = (Turret)island.gameLogic.turrets.Last();
+        Press(island, Buttons.X);
+        Pad(island, toolboxRight, Nothing);
+        Pad(island, Nothing, toolboxRight);
+        for (int level = 1; level <= 3; level++)
+        {
+            float damage = nest.FireDamage;
+            Press(island, Buttons.X);
+            Assert.Equal(level, nest.upgradeLevel);
+            Assert.True(nest.FireDamage >= damage);
+        }
     }
 
     [Fact]

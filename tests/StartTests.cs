@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Xml.Serialization;
 using HornSwaggerRTS;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -35,6 +37,13 @@ public class StartTests
         Assert.Equal(new[] { LevelPlayStatus.unlocked, LevelPlayStatus.unlocked, LevelPlayStatus.unlocked, LevelPlayStatus.unlocked, LevelPlayStatus.locked },
                      files.HighScoreData.Status.Take(5));
         Assert.Contains("<LevelPlayStatus>locked</LevelPlayStatus>", File.ReadAllText(file));
+
+        // A save holding fewer islands than the game has is loaded as the defaults.
+        using (FileStream stream = File.Create(file))
+            new XmlSerializer(typeof(HighScoreData)).Serialize(stream, new HighScoreData(8));
+        typeof(GameFileManager).GetMethod("LoadHighScores", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(files, null);
+        Assert.Equal(StaticHub.numberOfLevels, files.HighScoreData.Status.Length);
+        Assert.Equal(LevelPlayStatus.unlocked, files.HighScoreData.Status[3]);
     }
 
     [Fact]

@@ -90,7 +90,9 @@ public class TutorialTests
     {
         try
         {
-            GameplayScreen play = game.OpenIsland('a');
+            // The island chosen with Enter, as the game's own input read it on the last menu frame.
+            InputState input = (InputState)typeof(ScreenManager).GetField("input", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game.ScreenManager);
+            GameplayScreen play = game.OpenIsland('a', () => input.CurrentKeyboardStates[0] = new KeyboardState(Keys.Enter));
             game.Press(Buttons.Start);
             for (int i = 0; i < 200 && play.gameLogic.enemies.Count == 0; i++)
                 game.Frames(1);
