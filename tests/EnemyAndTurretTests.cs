@@ -8,7 +8,7 @@ using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 /// <summary>
-/// Issue 7: the enemies of Enemy7, Enemy8, Boss4 and Boss5, the futtock shroud and the
+/// The enemies of Enemy7, Enemy8, Boss4 and Boss5, the futtock shroud and the
 /// least-targeted mode, played on Squared Island (Level_a, whose waves hold Enemy7, Boss4 and Boss5).
 /// During play the game reads only the controller and pauses without one, so the controller
 /// stand-in's virtual pad is plugged in (it stays idle; presses are handed to the screen on top).

@@ -8,7 +8,7 @@ using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 /// <summary>
-/// Issue 6: an island played to its end. Start and the waves, bullets, kills, lives, treasures,
+/// An island played to its end. Start and the waves, bullets, kills, lives, treasures,
 /// winning and losing, played on Squared Island (Level_a, whose first wave passes the cursor's
 /// start square) and, for its buried treasure, Pirate Island (Level_i). During play the game
 /// reads only the controller and pauses without one, so GameFixture.OpenIsland plugs in the

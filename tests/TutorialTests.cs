@@ -9,7 +9,7 @@ using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 /// <summary>
-/// Issue 8: the pause menu over an island, the tutorial island (island 1, Level_d) with its
+/// The pause menu over an island, the tutorial island (island 1, Level_d) with its
 /// scripted message boxes and drops, and a script recorded on an island and played back there.
 /// During play the game reads only the controller and pauses without one, so the controller
 /// stand-in's virtual pad is plugged in; presses are handed to the screen on top.
