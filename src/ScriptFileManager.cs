@@ -89,44 +89,43 @@ namespace HornSwaggerRTS
         /// </summary>
         public static void Playback(string filename, int? maxWaves)
         {
-            using (StorageContainer container = storageDevice.OpenContainer(StaticHub.containerName))
+            StorageContainer container = storageDevice.OpenContainer(StaticHub.containerName);
+            currentFullpath = Path.Combine(container.Path, filename);
+            currentFullpath = Path.ChangeExtension(currentFullpath, "txt");
+            container.Dispose();
+
+            if (!File.Exists(currentFullpath))
+                throw new Exception("Playback file does not exist");
+
+            //tutorial
+            if (maxWaves == null)
+                StaticHub.tutorialPlaybackMaxWaves = 999;
+            else
+                StaticHub.tutorialPlaybackMaxWaves = maxWaves.Value;
+
+            StaticHub.tutorialIsActive = true;
+
+            // The array has a fixed size, so a script with more than 10000 kept lines throws
+            // IndexOutOfRangeException. Slots after the last line stay null, which marks the end
+            // of the script.
+            scriptBook_Text = new string[10000];
+            using (StreamReader reader = new StreamReader(currentFullpath))
             {
-                currentFullpath = Path.Combine(container.Path, filename);
-                currentFullpath = Path.ChangeExtension(currentFullpath, "txt");
-
-                if (!File.Exists(currentFullpath))
-                    throw new Exception("Playback file does not exist");
-
-                //tutorial
-                if (maxWaves == null)
-                    StaticHub.tutorialPlaybackMaxWaves = 999;
-                else
-                    StaticHub.tutorialPlaybackMaxWaves = maxWaves.Value;
-
-                StaticHub.tutorialIsActive = true;
-
-                // The array has a fixed size, so a script with more than 10000 kept lines throws
-                // IndexOutOfRangeException. Slots after the last line stay null, which marks the end
-                // of the script.
-                scriptBook_Text = new string[10000];
-                using (StreamReader reader = new StreamReader(currentFullpath))
+                string line;
+                int row = 0;
+                while ((line = reader.ReadLine()) != null)
                 {
-                    string line;
-                    int row = 0;
-                    while ((line = reader.ReadLine()) != null)
-                    {
 
-                        // Trim the line and remove any empty or "comment" lines
-                        line = line.Trim();
-                        // Blank lines and lines that start with "//" after trimming are dropped, so
-                        // row counts only the steps that will run.
-                        if (line != "")
-                            if (line.Length < 2 || line.Substring(0, 2) != "//")
-                            {
-                                scriptBook_Text[row] = line;
-                                row++;
-                            }
-                    }
+                    // Trim the line and remove any empty or "comment" lines
+                    line = line.Trim();
+                    // Blank lines and lines that start with "//" after trimming are dropped, so
+                    // row counts only the steps that will run.
+                    if (line != "")
+                        if (line.Length < 2 || line.Substring(0, 2) != "//")
+                        {
+                            scriptBook_Text[row] = line;
+                            row++;
+                        }
                 }
             }
 
