@@ -202,7 +202,7 @@ namespace HornSwaggerRTS
 
         /// <summary>
         /// A change of target restarts the 20-step pan from the previous target; level-driven and
-        /// drag-driven pans share animationFrame, so one can cut short the other.
+        /// drag-driven pans share animationFrame, so a new one restarts the other's count.
         /// </summary>
         public static void UpdateZoom(Vector2 playerPosition, float level)
         {
@@ -256,6 +256,7 @@ namespace HornSwaggerRTS
             lastZoomCenter = targetZoomCenter;
             targetZoomCenter += amountMoved;
             centerAmimationMoved = true;
+            animationFrame = 0;
         }
         #endregion
 

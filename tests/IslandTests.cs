@@ -405,6 +405,22 @@ public class IslandTests
         Pad(island, Nothing, Held(Buttons.DPadUp));
         Assert.Equal(2.0f, StaticHub.zoomLevel, 3);
 
+        // A zoom let go when its pan is past the twelve steps of a drag; the cursor then pushed
+        // on outside the view still drags the view to its new centre.
+        Cursor(island, 40, 30);
+        Pad(island, Held(Buttons.DPadUp), Nothing);
+        for (int i = 0; i < 60 && ZoomManager.animationFrame < 12; i++)
+            game.Frames(1);
+        Pad(island, Nothing, Held(Buttons.DPadUp));
+        Assert.Equal(12, ZoomManager.animationFrame);
+        Cursor(island, 2, 2);
+        GamePadState right = new GamePadState(new Vector2(1, 0), Vector2.Zero, 0f, 0f, new Buttons[0]);
+        for (int i = 0; i < 60 && GameplayScreen.playerGridPosition.X == 2; i++)
+            Pad(island, right, right);
+        Pad(island, Nothing, right);
+        game.Frames(12);
+        Assert.Equal(ZoomManager.targetZoomCenter, typeof(ZoomManager).GetField("zoomCenter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+
         Pad(island, Held(Buttons.DPadDown), Nothing);
         game.Frames(30);
         Pad(island, Nothing, Held(Buttons.DPadDown));
